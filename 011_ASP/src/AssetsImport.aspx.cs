@@ -1,0 +1,11 @@
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using GARTATRO;
+using GARTATRO.Controllers;
+using LS.Enums;
+using System.Web.UI.HtmlControls;
+using System.Net.Mail;
+
+public partial class AssetsImport : GARTATRO.NoViewStatePage {
+
+}
