@@ -1,11 +1,11 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="UpgradeInProgress.aspx.cs" Inherits="UpgradeInProgress" EnableViewState="false" EnableEventValidation="false" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="UpgradeInProgress" EnableViewState="false" EnableEventValidation="false" %>
 
 <% if ( Request["action"]!= "checkReady" ){ %>
-<script src="<%= ResolveUrl("~/js/jquery-1.9.1.min.js?" + LS.General.GetWebversion(false)) %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/js/jquery-1.9.1.min.js?" + GARTATRO.General.GetWebversion(false)) %>" type="text/javascript"></script>
 <script type="text/javascript">
     var serverupdate = window.setInterval( function () {
-        LoadDocument("<%= LS.General.PathPrefix() %>upgradeinprogress.aspx?action=checkReady", function (result) {
-            if (result.split(",")[0] == "True") window.location = "<%= LS.General.PathPrefix() %>";
+        LoadDocument("<%= GARTATRO.General.PathPrefix() %>upgradeinprogress.aspx?action=checkReady", function (result) {
+            if (result.split(",")[0] == "True") window.location = "<%= GARTATRO.General.PathPrefix() %>";
         });
     },4000);
 
@@ -31,7 +31,7 @@
     <form id="form1" runat="server">
     <div style='overflow:auto; overflow-x: hidden; width: 100%; height: 100%; vertical-align: middle; text-align: center; position:fixed; top: 0px; z-index: 10000;'>
         <div style="background-color: #ffffff">
-            <img src="<%= LS.General.PathPrefix() %>images/loading.gif" style="vertical-align: middle;margin-right:10px">
+            <img src="<%= GARTATRO.General.PathPrefix() %>images/loading.gif" style="vertical-align: middle;margin-right:10px">
         </div>
         <div style="display: inline-block"><b style="vertical-align: middle; white-space: pre-wrap;" id="processingserver"><% if (!string.IsNullOrEmpty(ServerCurrentlyUpdating)) { %>Scanserver '<%= HttpUtility.HtmlEncode(ServerCurrentlyUpdating) %>' is currently updating Lansweeper.<% } else { %>Update in progress.<% } %></b>
             <p id="serverupdate" <% if ( Request["action"]== "schema" ){ %>style="display: none;"<% } %>>Applying database scripts or waiting for <br />encryption file creation by Lansweeper service.</p>

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using GARTATRO;
+using GARTATRO.Controllers;
+using GARTATRO.Enums;
+
+namespace ASP
+{
+    /// <summary>
+    /// The application class of the precompiled site (bin/App_global.asax.compiled names it).
+    /// Its start sets the Application values and fills the cache that the pages read.
+    /// </summary>
+    public class global_asax : HttpApplication
+    {
+        protected void Application_Start(object sender, EventArgs e)
+        {
+            Application["IsSqlServer"] = System.Configuration.ConfigurationManager.ConnectionStrings["Database"].ProviderName == "System.Data.SqlClient";
+            Application["webversion"] = typeof(global_asax).Assembly.GetName().Version.ToString();
+            Application["nativeDateFormat"] = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
+            Application["CurrentSchema"] = General.GetSchemaVersion();
+            Application["ServerCurrentlyUpdating"] = "";
+            CacheController.AddToCache(CacheItem.WebUsers, new Dictionary<string, WebUser>());
+        }
+    }
+}

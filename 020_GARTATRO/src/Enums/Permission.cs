@@ -1,0 +1,39 @@
+namespace GARTATRO.Enums
+{
+    /// <summary>
+    /// The rights a web user can hold. The users listed in tsysadmins hold every one.
+    /// </summary>
+    public enum Permission
+    {
+        General,
+        View,
+        Information,
+        Report,
+        Report_reports,
+        Report_us,
+        ASSETINFO,
+        EditAssets,
+        assetMangement,
+        NewTicket,
+        CredentialsEdit,
+        EditConfiguration,
+        SETTINGS,
+        SiteConfigurationView,
+        ROLE_EDITTYPEMAPPING,
+        AdministratorAccess
+    }
+
+    /// <summary>
+    /// The keys of the application cache.
+    /// </summary>
+    public enum CacheItem
+    {
+        License,
+        IISVersion,
+        WebUsers,
+        KBCategory,
+        KBCategories_lock,
+        News,
+        News_lock
+    }
+}
