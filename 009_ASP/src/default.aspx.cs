@@ -35,9 +35,9 @@ public partial class Configuration_Default : GARTATRO.NoViewStatePage
     {
         // The role check comes first so that users without site configuration view rights are
         // redirected before any license or service data is loaded.
-        User.Current().CheckRoleRedirect(GARTATRO.Enums.Permission.SiteConfigurationView);
+        GARTATRO.User.Current().CheckRoleRedirect(GARTATRO.Enums.Permission.SiteConfigurationView);
         // CF.Default.Load fills every public field by reference.
-        CF.Default.Load(ref Dsservices, ref LicenseEdition, ref LicenseStatus, ref Serviceversion, ref Validuntil, ref Webversion, ref Updates, ref agentlicenses, ref standardlicense, ref standardused, ref apikeys, ref activeagents, ref agenttrial, ref agenttrialvalidto, ref trialleft);
+        GARTATRO.CF.Default.Load(ref Dsservices, ref LicenseEdition, ref LicenseStatus, ref Serviceversion, ref Validuntil, ref Webversion, ref Updates, ref agentlicenses, ref standardlicense, ref standardused, ref apikeys, ref activeagents, ref agenttrial, ref agenttrialvalidto, ref trialleft);
     }
     #endregion
 }

@@ -20,7 +20,14 @@ namespace ASP
             Application["nativeDateFormat"] = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
             Application["CurrentSchema"] = General.GetSchemaVersion();
             Application["ServerCurrentlyUpdating"] = "";
+            Application["CredentialEncryption"] = new CredentialEncryption(System.Security.Cryptography.DataProtectionScope.LocalMachine);
             CacheController.AddToCache(CacheItem.WebUsers, new Dictionary<string, WebUser>());
+            CacheController.AddToCache(CacheItem.IISVersion, "Mono FastCGI server");
+            CacheController.AddToCache(CacheItem.License, License.CreateLicenseWithDbData());
+            CacheController.AddToCache(CacheItem.KBCategory, KBCategoryController.GetKBCategoriesFromQuery());
+            CacheController.AddToCache(CacheItem.KBCategories_lock, new object());
+            CacheController.AddToCache(CacheItem.News, NewsController.GetNewsFromQuery());
+            CacheController.AddToCache(CacheItem.News_lock, new object());
         }
     }
 }

@@ -6,3 +6,22 @@ CREATE TABLE tsysWebUsers (PageID INTEGER PRIMARY KEY, Username nvarchar(150), D
 CREATE TABLE tsysadmins (ID INTEGER PRIMARY KEY, Domain nvarchar(150), AdminName nvarchar(150));
 CREATE TABLE tsysDBObjects (DBObjname nvarchar(150) PRIMARY KEY, query nvarchar(4000));
 CREATE TABLE tblAssets (AssetID INTEGER PRIMARY KEY, AssetName nvarchar(150));
+CREATE TABLE tsysASServers (Servername nvarchar(150) PRIMARY KEY, DNSName nvarchar(150), DomainName nvarchar(150), IsDomain bit, Currentuser nvarchar(150), StartIP nvarchar(50), EndIP nvarchar(50), Version nvarchar(50),
+  activescanning bit DEFAULT 0, workgroupscanning bit DEFAULT 0, IPscannow bit DEFAULT 0, enableWarrantyScanning bit DEFAULT 0, Day1rep bit, Day2rep bit, Day3rep bit, Day4rep bit, Day5rep bit, Day6rep bit, Day7rep bit);
+INSERT INTO tsysASServers (Servername, DNSName, DomainName, IsDomain, Currentuser, StartIP, EndIP, Version) VALUES ('SCANSRV01', 'corp.local', 'CORP', 1, 'CORP\svc-scan', '192.168.1.1', '192.168.1.254', '5.0.0.1');
+CREATE TABLE TsysCredentials (CredID INTEGER PRIMARY KEY, CredName nvarchar(150), Username nvarchar(150), Password nvarchar(4000), KeyHash int, GlobalKey bit, CredType int);
+INSERT INTO TsysCredentials (CredName, Username, Password, GlobalKey, CredType) VALUES ('Global Windows credentials', '', '', 1, 1), ('Global SNMP community', '', '', 1, 2), ('Global SSH credentials', '', '', 1, 3), ('Global VMware credentials', '', '', 1, 4);
+CREATE TABLE tsysUserSchedule (Servername nvarchar(150), Scantarget nvarchar(300), Netbiosdomain nvarchar(150), Enabled bit, ScanNow bit, Day1 bit, Day2 bit, Day3 bit, Day4 bit, Day5 bit, Day6 bit, Day7 bit);
+CREATE TABLE tsysASDomains (Servername nvarchar(150), Domainname nvarchar(150), Netbiosname nvarchar(150), PRIMARY KEY (Servername, Domainname));
+CREATE TABLE tsysASWorkgroups (Servername nvarchar(150), Workgroup nvarchar(150), PRIMARY KEY (Servername, Workgroup));
+CREATE TABLE tsysIPScanRanges (IprangeID INTEGER PRIMARY KEY, Servername nvarchar(150), Ipstart nvarchar(50), Ipend nvarchar(50), Enabled bit, Day1 bit, Day2 bit, Day3 bit, Day4 bit, Day5 bit, Day6 bit, Day7 bit,
+  Day1time datetime, Day2time datetime, Day3time datetime, Day4time datetime, Day5time datetime, Day6time datetime, Day7time datetime, ScanNow bit, SavePingedIP bit);
+CREATE TABLE tsysCredentialMappings (MappingType int, MappingID nvarchar(50), CredID int);
+CREATE TABLE tsysUpdateNotifications (Item nvarchar(50), Created datetime);
+CREATE TABLE htblagentlicenses (licenseid INTEGER PRIMARY KEY, [key] nvarchar(4000));
+CREATE TABLE htblknowledgebasecategories (categoryid INTEGER PRIMARY KEY, name nvarchar(150), sortorder int, color nvarchar(20), useraccess bit);
+CREATE TABLE htblknowledgebase (kbid INTEGER PRIMARY KEY, categoryid int);
+CREATE TABLE htblknowledgebasecategoriesteams (categoryid int, teamid int, editaccess bit);
+CREATE TABLE htblknowledgebasecategoriesLang (categoryid int, [language] int, name nvarchar(150));
+CREATE TABLE htblnews (newsid INTEGER PRIMARY KEY, type int, text nvarchar(4000), enabled bit, description nvarchar(4000), sort int);
+CREATE TABLE htblnewsLang (newsid int, [language] int, description nvarchar(4000), text nvarchar(4000));

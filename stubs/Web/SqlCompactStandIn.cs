@@ -37,7 +37,7 @@ namespace Stubs
             Match top = Regex.Match(sql, @"^\s*SELECT\s+TOP\s*\(?\s*(\d+)\s*\)?", RegexOptions.IgnoreCase);
             if (top.Success)
             {
-                sql = "SELECT" + sql.Substring(top.Length) + " LIMIT " + top.Groups[1].Value;
+                sql = "SELECT " + sql.Substring(top.Length) + " LIMIT " + top.Groups[1].Value;
             }
             return sql;
         }

@@ -107,7 +107,7 @@ namespace ASP {
             this.WriteUTF8ResourceString(@__w, 3443, 313, true, 
                     "/configuration/Default.aspx", 4321, 313);
             // Any status other than Valid colours the licence name red.
-            if ((LicenseStatus != LicenseStatus.Valid)) {
+            if ((LicenseStatus != LicenseStatus.ValidKey)) {
                 @__w.Write("style=\"color:#FF0000;\"");
             }
             @__w.Write("><b>");
@@ -115,12 +115,12 @@ namespace ASP {
             @__w.Write("</b></td>\n </tr>\n ");
             // The free edition always gets the first block. Other editions get the second block
             // only when their status is not Valid.
-            if ((LicenseEdition == LicenseType.FREE)) {
+            if ((LicenseEdition == LicenseType.Unlicensed)) {
                 this.WriteUTF8ResourceString(@__w, 3756, 389, true, 
                         "/configuration/Default.aspx", 4836, 389);
             }
             else {
-                if ((LicenseStatus != LicenseStatus.Valid)) {
+                if ((LicenseStatus != LicenseStatus.ValidKey)) {
                     this.WriteUTF8ResourceString(@__w, 4145, 417, true, 
                             "/configuration/Default.aspx", 5302, 417);
                 }
@@ -134,7 +134,7 @@ namespace ASP {
                         " used a trial key. This key is unauthorised.</td>\n       ");
             }
             else {
-                if ((LicenseStatus == LicenseStatus.Expired)) {
+                if ((LicenseStatus == LicenseStatus.ExpiredKey)) {
                     // The expiry date is formatted with the current user's date format before
                     // encoding.
                     @__w.Write("\n     <td style=\"font-weight:bold; color:#FF0000;\" >Expired! (");
@@ -147,7 +147,7 @@ namespace ASP {
                                 "d>\n     ");
                     }
                     else {
-                        if ((LicenseStatus == LicenseStatus.NotAuthorized)) {
+                        if ((LicenseStatus == LicenseStatus.Unauthorised)) {
                             // The order reference is written here without HTML encoding, unlike
                             // the encoded copies in the table below.
                             @__w.Write("\n     <td style=\"color:#FF0000;\"><strong>Your Ralvorix lice" +
@@ -157,7 +157,7 @@ namespace ASP {
                                     "/configuration/Default.aspx", 6631, 612);
                         }
                         else {
-                            if ((LicenseStatus == LicenseStatus.Valid)) {
+                            if ((LicenseStatus == LicenseStatus.ValidKey)) {
                                 @__w.Write("\n     <td>");
                                 // A licence whose end date is today or earlier is still shown as
                                 // valid, with the ten grace days appended. The comparison is
@@ -200,9 +200,9 @@ namespace ASP {
                 HelpOrMessage = "Limited to " + 100 + " assets because your key is unautorised, buy" +
                     " a license <a href='https://www.vendor.example/purchase.aspx'>here</a>";
             }
-            else if ((license.Status == LicenseStatus.Expired)) {
+            else if ((license.Status == LicenseStatus.ExpiredKey)) {
                 HelpOrMessage = "Limited to " + 100 + " assets because your key is expired";
-                if ((license.Edition == LicenseType.FREE)) {
+                if ((license.Edition == LicenseType.Unlicensed)) {
                     HelpOrMessage += ", buy a license <a href='https://www.vendor.example/purchase.as" +
                             "px'>here</a> for additional assets.";
                 }
@@ -220,8 +220,8 @@ namespace ASP {
                     HelpOrMessage = "Limited to " + license.Assets + " assets";
                     // Free, not-authorised and missing keys point to purchasing. Every other
                     // capped licence points to upgrading.
-                    if (((license.Edition == LicenseType.FREE) 
-                                || ((license.Status == LicenseStatus.NotAuthorized) 
+                    if (((license.Edition == LicenseType.Unlicensed) 
+                                || ((license.Status == LicenseStatus.Unauthorised) 
                                 || (license.Status == LicenseStatus.NotProvided)))) {
                         HelpOrMessage += ", buy a license <a href=\'https://www.vendor.example/purchase.as"+
                                 "px\'>here</a> for additional assets.";
@@ -256,7 +256,7 @@ namespace ASP {
             // Paid, non-trial licences show the licensed count next to the active count. Trials
             // show only the active count, and free non-trial licences show no agent row.
             // Pluralisation follows the count: 1 gives "agent", 0 or 2+ gives "agents".
-            if (((license.Edition != LicenseType.FREE) 
+            if (((license.Edition != LicenseType.Unlicensed) 
                         && (license.AgentTrial == false))) {
                 @__w.Write("\n   <tr>\n        <td align=\"right\" style=\"border-right:1px solid #b6b6b" +
                         "6; background-color:#f6f6f6;\">Licensed agents:</td>\n        <td class=\"l" +
@@ -303,15 +303,15 @@ namespace ASP {
             // toward zero, so a licence that ended 10 days and 5 hours ago gives -10 and still
             // passes. One that ended 11 days ago gives -11 and shows "bug". The free edition
             // passes whatever its date.
-            @__w.Write((((license.Status == LicenseStatus.Valid) 
-                            && ((license.Edition == LicenseType.FREE) 
+            @__w.Write((((license.Status == LicenseStatus.ValidKey) 
+                            && ((license.Edition == LicenseType.Unlicensed) 
                             || ((license.Validto - System.DateTime.Now).Days >= -10))) ? 
                     "online" : "bug"));
             @__w.Write(".png\" width=\"16\" height=\"16\"/></td>\n                        <td class=\"" +
                     "lock\"><span ");
             // Only expired and not-authorised keys mark the order reference red.
-            if (((license.Status == LicenseStatus.Expired) 
-                        || (license.Status == LicenseStatus.NotAuthorized))) {
+            if (((license.Status == LicenseStatus.ExpiredKey) 
+                        || (license.Status == LicenseStatus.Unauthorised))) {
                 @__w.Write("style=\"font-weight:bold; color:#FF0000;\"");
             }
             @__w.Write(">");
@@ -367,7 +367,7 @@ namespace ASP {
             @__w.Write("images/");
             // Unlike the grace-aware icon in the first column, this one is online only for a Valid
             // status.
-            @__w.Write(((license.Status != LicenseStatus.Valid) ? 
+            @__w.Write(((license.Status != LicenseStatus.ValidKey) ? 
                     "bug" : "online"));
             @__w.Write(".png\" width=\"16\" height=\"16\"/></td>\n                        <td class=\"lock" +
                     "\"><a href=\"#\" id=\"showkey\"><img src=\"");
@@ -387,14 +387,14 @@ namespace ASP {
             @__w.Write(GARTATRO.General.PathPrefix()
                 );
             @__w.Write("images/");
-            @__w.Write((((license.Status == LicenseStatus.Valid) 
-                            && ((license.Edition == LicenseType.FREE) 
+            @__w.Write((((license.Status == LicenseStatus.ValidKey) 
+                            && ((license.Edition == LicenseType.Unlicensed) 
                             || ((license.Validto - System.DateTime.Now).Days >= -10))) ? 
                     "online" : "bug"));
             @__w.Write(".png\" width=\"16\" height=\"16\"/>\n                        </td>\n               " +
                     "         <td class=\"lock\"><span ");
-            if (((license.Status == LicenseStatus.Expired) 
-                        || (license.Status == LicenseStatus.NotAuthorized))) {
+            if (((license.Status == LicenseStatus.ExpiredKey) 
+                        || (license.Status == LicenseStatus.Unauthorised))) {
                 @__w.Write("style=\"font-weight:bold; color:#FF0000;\"");
             }
             @__w.Write(">");
@@ -442,7 +442,7 @@ namespace ASP {
             @__w.Write(GARTATRO.General.PathPrefix()
                 );
             @__w.Write("images/");
-            @__w.Write(((license.Status != LicenseStatus.Valid) ? 
+            @__w.Write(((license.Status != LicenseStatus.ValidKey) ? 
                     "bug" : "online"));
             @__w.Write(".png\" width=\"16\" height=\"16\"/></td>\n                        <td class=\"" +
                     "lock\">&nbsp;</td>\n                        <td class=\"lock\"></td>\n               " +

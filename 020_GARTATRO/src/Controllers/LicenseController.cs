@@ -136,7 +136,7 @@ namespace GARTATRO.Controllers
             {
                 // Invalid, banned and expired keys are refused before anything is stored or
                 // activated. Their messages go to the client as HTML.
-                if (license.Status == LicenseStatus.Invalid)
+                if (license.Status == LicenseStatus.InvalidKey)
                     throw new CustomException("This is an invalid Key.\nTo continue, contact <a href='mailto:sales@vendor.example'>sales@vendor.example</a>.");
 
                 if (license.Status == LicenseStatus.Banned)
@@ -175,7 +175,7 @@ namespace GARTATRO.Controllers
             try
             {
                 var tester = license.TestAgentLicense(licenseKey);
-                if (tester.Key == LicenseStatus.Invalid)
+                if (tester.Key == LicenseStatus.InvalidKey)
                 {
                     throw new CustomException("Invalid key.");
                 }
@@ -279,7 +279,7 @@ namespace GARTATRO.Controllers
 
                 var tester = license.TestAgentLicense(newLicense);
 
-                if (tester.Key == LicenseStatus.Invalid)
+                if (tester.Key == LicenseStatus.InvalidKey)
                 {
                     // These are plain Exceptions, not CustomException, so the catch also writes
                     // them to the error log.
@@ -347,7 +347,7 @@ namespace GARTATRO.Controllers
             JsReturnObject.Error = false;
             // The checks are independent, not else-if. If more than one matched, the last message
             // set would win.
-            if (license.Status == LicenseStatus.Invalid)
+            if (license.Status == LicenseStatus.InvalidKey)
             {
                 JsReturnObject.Error = true;
                 JsReturnObject.Emsg = "This is an invalid Key.\nTo continue, contact <a href='mailto:sales@vendor.example'>sales@vendor.example</a>.";
@@ -369,7 +369,7 @@ namespace GARTATRO.Controllers
 
         public static string GetActivationUrl(License license)
         {
-            string apiURL = "https://licensing.example/ls-instances/activationurl?Subscription-Key=YOUR_SUBSCRIPTION_KEY";
+            string apiURL = System.Configuration.ConfigurationManager.AppSettings["LicenseServer"] + "ls-instances/activationurl?Subscription-Key=YOUR_SUBSCRIPTION_KEY";
             try
             {
                 var response = Utils.HttpGet(apiURL);
@@ -396,7 +396,7 @@ namespace GARTATRO.Controllers
 
         public static void ActivateLicense(License license)
         {
-            string apiURL = "https://licensing.example/ls-instances/activate?Subscription-Key=YOUR_SUBSCRIPTION_KEY";
+            string apiURL = System.Configuration.ConfigurationManager.AppSettings["LicenseServer"] + "ls-instances/activate?Subscription-Key=YOUR_SUBSCRIPTION_KEY";
             //install id from the uninstall registry key
             string installId = RegistryController.Read32BitStringFromRegistry(Microsoft.Win32.RegistryHive.LocalMachine,
                 @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Ralvorix_is1", "Inno Setup CodeFile: AssetState");

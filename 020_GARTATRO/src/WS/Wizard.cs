@@ -4,7 +4,8 @@ using System.Data;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using LS.Enums;
+using GARTATRO.Controllers;
+using GARTATRO.Enums;
 
 namespace GARTATRO.WS
 {
