@@ -5,6 +5,8 @@ using System.Net;
 using System.Text;
 using Mono.Data.Sqlite;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>
