@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 using GARTATRO;
 using System.Data.OleDb;
 using System.Data;
-using MyTree;
 using System.Web.UI.HtmlControls;
 
 public class DashBoard : GARTATRO.BaseControl, System.Web.SessionState.IReadOnlySessionState, System.Web.SessionState.IRequiresSessionState

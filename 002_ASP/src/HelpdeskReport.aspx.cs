@@ -269,7 +269,7 @@ public partial class Widgets_HelpdeskReport : WidgetBase
 					"    <div class=\"editpanel\" style=\"display: none\">\n" +
 					"<table border=\"0\" cellspacing=\"2\" cellpadding=\"2\">\n" +
 						"  <tr>\n" +
-						"    <td>" + GARTATRO.Tr.Do("Report", GARTATRO.Tr.TranslationEncoding.Html) + ":</td>\n" +
+						"    <td>" + GARTATRO.Tr.Do("Report", GARTATRO.Tr.TranslationEncoding.HTML) + ":</td>\n" +
 						"    <td>\n" +
 						"      ");
 		report.RenderControl(writer);
@@ -277,14 +277,14 @@ public partial class Widgets_HelpdeskReport : WidgetBase
 						"    </td>\n" +
 						"  </tr>\n" +
 						"  <tr>\n" +
-						"    <td>" + GARTATRO.Tr.Do("Height", GARTATRO.Tr.TranslationEncoding.Html) + ":</td>\n" +
+						"    <td>" + GARTATRO.Tr.Do("Height", GARTATRO.Tr.TranslationEncoding.HTML) + ":</td>\n" +
 						"    <td>");
 		txtheight.RenderControl(writer);
 		writer.Write("      \n" +
 						"    </td>\n" +
 						"  </tr>  \n" +
 						"  <tr>\n" +
-						"    <td>" + GARTATRO.Tr.Do("Limit results", GARTATRO.Tr.TranslationEncoding.Html) + ":</td>\n" +
+						"    <td>" + GARTATRO.Tr.Do("Limit results", GARTATRO.Tr.TranslationEncoding.HTML) + ":</td>\n" +
 						"    <td>");
 		txtTop.RenderControl(writer);
 		writer.Write("      \n" +

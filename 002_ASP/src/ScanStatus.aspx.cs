@@ -3,7 +3,7 @@ using System.Web;
 using System.Data;
 using System.Data.SqlClient;
 using GARTATRO;
-using LS.Enums;
+using GARTATRO.Enums;
 
 /// <summary>
 /// Fills the public fields that the ScanStatus page renders; AssignValues is the LS.Widget override

@@ -1,12 +1,10 @@
 using GARTATRO;
-using LS.Converters;
 using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using GARTATRO.Controllers;
-using LS.Objects;
 using System.Data;
 using System.Net.Mail;
 using System.Security.Cryptography;

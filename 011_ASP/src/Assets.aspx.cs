@@ -4,7 +4,7 @@ using System.Web.UI.WebControls;
 using System.Data;
 using GARTATRO;
 using GARTATRO.Controllers;
-using LS.Enums;
+using GARTATRO.Enums;
 
 /// <summary>
 /// Assets.aspx page

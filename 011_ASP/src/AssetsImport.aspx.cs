@@ -2,7 +2,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using GARTATRO;
 using GARTATRO.Controllers;
-using LS.Enums;
+using GARTATRO.Enums;
 using System.Web.UI.HtmlControls;
 using System.Net.Mail;
 

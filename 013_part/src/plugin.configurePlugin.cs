@@ -6,7 +6,7 @@ using GARTATRO;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using LS.Enums;
+using GARTATRO.Enums;
 
 public class configureplugin : System.Web.UI.Page
 {

@@ -7,13 +7,10 @@ using System.Web.Caching;
 using System.Web.SessionState;
 using System.Web.Compilation;
 using System.Web.Configuration;
-using System.Web.HtmlControls;
 using System.Web.Routing;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Xml.XPath;
-using Lansweeper;
-using C=Lansweeper;
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public partial class configuration_helpdeskusers_helpdeskusersactions_aspx : global::configuration_HelpdeskUsers_HelpdeskUsersActions, System.Web.IHttpHandler {

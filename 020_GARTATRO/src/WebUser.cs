@@ -7,7 +7,8 @@ namespace GARTATRO
 {
     /// <summary>
     /// A signed-in user, DOMAIN\name, with the row of tsysWebUsers that holds the settings. The
-    /// users listed in tsysadmins hold every permission; the others hold none.
+    /// users listed in tsysadmins hold every permission; the others hold only General, the access
+    /// to the console itself.
     /// </summary>
     public class WebUser
     {
@@ -54,7 +55,7 @@ namespace GARTATRO
 
         public bool IsInRole(Permission permission)
         {
-            return Admin;
+            return Admin || permission == Permission.General;
         }
 
         public bool IsAgent()

@@ -12,7 +12,6 @@ namespace ASP {
     using GARTATRO;
     
     
-    using Lansweeper;
     
     using System.Data;
     

@@ -13,7 +13,6 @@ namespace ASP {
     using System.Diagnostics;
     using System.Security.Principal;
     using System.Runtime.CompilerServices;
-    using Lansweeper;
     
     
     /// <summary>

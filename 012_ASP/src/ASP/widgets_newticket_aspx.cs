@@ -34,9 +34,9 @@ namespace ASP {
             }
         }
         
-        protected global::global_asax ApplicationInstance {
+        protected global::ASP.global_asax ApplicationInstance {
             get {
-                return ((global::global_asax)(this.Context.ApplicationInstance));
+                return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
             }
         }
         
@@ -171,7 +171,7 @@ namespace ASP {
                         false});
             // The same text is Html-encoded here because it becomes element content, not part of a
             // script.
-            @__w.Write(global::GARTATRO.Tr.Do(((string)("New ticket")), global::GARTATRO.Tr.TranslationEncoding.Html));
+            @__w.Write(global::GARTATRO.Tr.Do(((string)("New ticket")), global::GARTATRO.Tr.TranslationEncoding.HTML));
             this.@__PageInspector_EndRenderTracing(new object[] {
                         @__w});
             this.@__PageInspector_BeginRenderTracing(new object[] {

@@ -1,7 +1,8 @@
 namespace GARTATRO.Enums
 {
     /// <summary>
-    /// The rights a web user can hold. The users listed in tsysadmins hold every one.
+    /// The rights a web user can hold. The users listed in tsysadmins hold every one; every user
+    /// holds General.
     /// </summary>
     public enum Permission
     {
@@ -20,7 +21,8 @@ namespace GARTATRO.Enums
         SETTINGS,
         SiteConfigurationView,
         ROLE_EDITTYPEMAPPING,
-        AdministratorAccess
+        AdministratorAccess,
+        AccessLS
     }
 
     /// <summary>
