@@ -20,17 +20,6 @@ namespace Tests
         public const string Admin = @"CORP\admin";
         public const string Plain = @"CORP\plain";
 
-        static Site()
-        {
-            Sql("INSERT INTO tsysadmins(Domain, AdminName) SELECT 'CORP', 'admin' WHERE NOT EXISTS (SELECT 1 FROM tsysadmins WHERE AdminName = 'admin')");
-            if (Sql("SELECT * FROM tblAssets").Rows.Count > 0) return;
-            // Three Windows computers (two in CORP, one of them without OS data) and a printer.
-            Sql("INSERT INTO tblAssets(AssetID, AssetName, Domain, Assettype, IPAddress) VALUES (1, 'PC1', 'CORP', -1, '10.0.0.1'), (2, 'PC2', 'CORP', -1, '10.0.0.2'), (3, 'PC3', 'LAB', -1, '10.0.0.3'), (4, 'PRN1', 'CORP', 6, '10.0.0.9')");
-            Sql("INSERT INTO tblAssetCustom(AssetID, State, Manufacturer, Model) VALUES (1, 1, 'Dell', 'Optiplex'), (2, 1, 'Dell', 'Latitude'), (3, 1, 'HP', 'Elite'), (4, 1, 'HP', 'LaserJet')");
-            Sql("INSERT INTO tblOperatingsystem VALUES (1, 10, 'Windows 10'), (3, 11, 'Windows 11')");
-            Sql("INSERT INTO tblADComputers VALUES (1, 'CN=PC1,OU=Sales,OU=EU,DC=corp,DC=local'), (2, 'CN=PC2,OU=EU,DC=corp,DC=local')");
-        }
-
         public class Answer
         {
             public int Status;

@@ -7,7 +7,7 @@ using GARTATRO;
 using System.Web;
 
 
-public partial class Widgets_HelpdeskReport : WidgetBase
+public partial class Widgets_HelpdeskReport : GARTATRO.Widget
 {
 
 	/// <summary>

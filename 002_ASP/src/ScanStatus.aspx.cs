@@ -67,8 +67,7 @@ public class Widgets_scanstatus : GARTATRO.Widget
 
             // The licence loads last, so any failure above leaves license null and the page must
             // allow for that.
-            license = new License();
-            license.Load();
+            license = GARTATRO.Controllers.CacheController.GetFromCache<License>(CacheItem.License);
         }
         catch (Exception ex)
         {
@@ -85,7 +84,7 @@ public class Widgets_scanstatus : GARTATRO.Widget
         {
             #region Asset recommendation
             //only for admin
-            if (GARTATRO.User.Current().IsInRole(Permission.LansweeperAdmin))
+            if (GARTATRO.User.Current().IsInRole(Permission.AdministratorAccess))
             {
                 GARTATRO.General.NewsItem[] news = GARTATRO.General.GetNews();
                 foreach (GARTATRO.General.NewsItem item in news)

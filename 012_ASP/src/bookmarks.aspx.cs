@@ -10,10 +10,10 @@ public partial class Controls_bookmarks : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
         TabControlID = Request.QueryString["TabControlID"];
-        // Throws if the session has no puserid.
-        UserGlobal UG = new UserGlobal(int.Parse(Session["puserid"].ToString()));
 
-        string bookmarksConfig = CacheManager.CacheUserWidgetConfig(UG.UserID, "Bookmarks");
+        WebUser UG = GARTATRO.User.Current();
+
+        string bookmarksConfig = CacheManager.CacheUserWidgetConfig(UG.PageID, "Bookmarks");
         // A blank or whitespace-only stored config falls back to two default links, so the widget
         // is never empty.
         if (string.IsNullOrWhiteSpace(bookmarksConfig))

@@ -61,7 +61,7 @@
 </form>
 <style type="text/css"> 
 #widget <%=TabControlID%> {
-    background: url("<%=LS.General.PathPrefix()%>images/icons/feed-icon-14x14.png") no-repeat scroll 0 -38px transparent !important;
+    background: url("<%=GARTATRO.General.PathPrefix()%>images/icons/feed-icon-14x14.png") no-repeat scroll 0 -38px transparent !important;
     padding-left: 26px !important;
 }
 
@@ -107,7 +107,7 @@
           if(s.indexOf("http://") != -1) s = "";
           s = encodeURI(s);
 
-          StandardDialog("<%=LS.General.PathPrefix()%>Widgets/RSS_search.aspx?s="+s, "Select RSS feed", function(data) {
+          StandardDialog("<%=GARTATRO.General.PathPrefix()%>Widgets/RSS_search.aspx?s="+s, "Select RSS feed", function(data) {
               
             var json = $.parseJSON(data);
               
@@ -167,19 +167,19 @@
 <%  if (llayout == "1") {%>
 html += "<tr>";
  html += "<td valign='top' width='11%'><img height='35' width='35' alt='logo' src='"+HtmlText<%=TabControlID%>(feeds.image.url)+"' />";
-                           html += "<div class='item-title'><img id='content-arrow' src='<%=LS.General.PathPrefix()%>images/show.gif' width='7' height='7' vspace='2' /><a target='_blank' href='"+link+"' title='"+text+"'>"+title+"</a></div>";
+                           html += "<div class='item-title'><img id='content-arrow' src='<%=GARTATRO.General.PathPrefix()%>images/show.gif' width='7' height='7' vspace='2' /><a target='_blank' href='"+link+"' title='"+text+"'>"+title+"</a></div>";
 html +="</td>";
 html +="</tr>";
 <%  } else if (llayout == "2") {%>
                             html += "<tr>";
-                            html += "<td width='3%'><img id='content-arrow' src='<%=LS.General.PathPrefix()%>images/show.gif' width='7' height='7' vspace='2' /></td>";
+                            html += "<td width='3%'><img id='content-arrow' src='<%=GARTATRO.General.PathPrefix()%>images/show.gif' width='7' height='7' vspace='2' /></td>";
                             html += "<td><a target='_blank' href='"+link+"' title='"+text+"'>"+title+"</a></td>";
                             html += "</tr>";
                         <%} else if (llayout == "3") {%>
 html += "<tr>";
     html += "<td width='3%'><img alt='logo' src='"+HtmlText<%=TabControlID%>(feeds.image.url)+"' /></td>";
     html += "<td align='left'><div style='border-left: 1px solid #e4e4e4;border-right: 1px solid #e4e4e4;padding-left:5px;'>";
-        html += "<div class='item-title'><img id='content-arrow' src='<%=LS.General.PathPrefix()%>images/show.gif' width='7' height='7' vspace='2' /><a target='_blank' href='"+link+"' title='"+text+"'>"+title+"</a></div>";
+        html += "<div class='item-title'><img id='content-arrow' src='<%=GARTATRO.General.PathPrefix()%>images/show.gif' width='7' height='7' vspace='2' /><a target='_blank' href='"+link+"' title='"+text+"'>"+title+"</a></div>";
     html += "</div></td>";
     html += "</tr>";
 <%} else if (llayout == "4") {

@@ -1,4 +1,4 @@
-public partial class Controls_RssReader : System.Web.UI.Page
+public partial class Controls_RssReader : GARTATRO.BaseControl
 {
     protected global::System.Web.UI.HtmlControls.HtmlForm WidgetForm;
     protected global::System.Web.UI.WebControls.TextBox FeedUrl;

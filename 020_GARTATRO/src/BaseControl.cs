@@ -13,14 +13,14 @@ namespace GARTATRO
             get { return Request.QueryString["TabControlID"]; }
         }
 
-        protected string GetSetting(string name)
+        public string GetSetting(string name)
         {
             object value = DB.ExecuteScalar("SELECT Value FROM tsysWidgetSettings WHERE TabControlID = @p1 AND Name = @p2",
                 DB.NewDBParameter("@p1", TabControlID), DB.NewDBParameter("@p2", name));
             return value == null ? null : value.ToString();
         }
 
-        protected void SaveSetting(string name, string value)
+        public void SaveSetting(string name, string value)
         {
             DB.ExecuteNonQuery("DELETE FROM tsysWidgetSettings WHERE TabControlID = @p1 AND Name = @p2",
                 DB.NewDBParameter("@p1", TabControlID), DB.NewDBParameter("@p2", name));

@@ -45,3 +45,20 @@ INSERT INTO tsysDBObjects VALUES ('web50assetoverview', 'SELECT tsysAssetTypes.A
 INSERT INTO tsysDBObjects VALUES ('web50GetReportpages', 'SELECT HomepageQuery, Homepagetitle FROM tsysReportPages ORDER BY Homepagetitle');
 INSERT INTO tsysDBObjects VALUES ('web50repwindowsnoos', 'SELECT tblAssets.AssetID, tblAssets.AssetName FROM tblAssets LEFT OUTER JOIN tblOperatingsystem ON tblAssets.AssetID = tblOperatingsystem.AssetID WHERE tblAssets.Assettype = -1 AND tblOperatingsystem.OSID IS NULL');
 INSERT INTO tsysDBObjects VALUES ('web50repnodomain', 'SELECT tblAssets.AssetID, tblAssets.AssetName FROM tblAssets WHERE tblAssets.Domain IS NULL OR tblAssets.Domain = ''''');
+INSERT INTO tsysReportPages VALUES ('web50manufactureroverview', 'Assets by manufacturer');
+INSERT INTO tsysWebWidgets (WidgetName, WidgetUrl) VALUES ('Scan status', 'Widgets/ScanStatus.aspx'), ('Tasks', 'Widgets/Tasks.aspx'), ('Dashboard', 'Widgets/DashBoard.aspx'), ('Helpdesk report', 'Widgets/HelpdeskReport.aspx'),
+  ('Follow ups', 'Widgets/FollowUp.aspx'), ('Chart', 'Widgets/chart.aspx'), ('RSS', 'Widgets/rss.aspx'), ('Bookmarks', 'Widgets/bookmarks.aspx');
+INSERT INTO tsysWebTabControls (TabID, WidgetID, Sortorder) VALUES (2, 8, 1), (2, 9, 2), (2, 10, 3), (2, 11, 4), (2, 12, 5), (2, 13, 6), (2, 14, 7), (2, 15, 8);
+CREATE TABLE tsysUserWidgetConfig (PageID int, Widget nvarchar(50), Config nvarchar(4000), PRIMARY KEY (PageID, Widget));
+CREATE TABLE htbltickets (ticketid INTEGER PRIMARY KEY, subject nvarchar(300), agentid int, closed bit DEFAULT 0, duedate datetime, followup bit DEFAULT 0, followupdate datetime);
+CREATE TABLE TscanEngines (servername nvarchar(150), cpuinqueue int, cpuInprocess int, IPInqueue int, IPInprocess int);
+INSERT INTO TscanEngines VALUES ('SCANSRV01', 3, 1, 12, 2);
+CREATE TABLE tsysDiskSpace (Drive nvarchar(10), Used int, Free int, Total int);
+INSERT INTO tsysDiskSpace VALUES ('C:', 20, 80, 100);
+CREATE TABLE TassetSites (sitecode nvarchar(50), sitename nvarchar(150));
+CREATE TABLE TassetCustom (siteid nvarchar(50), subnetbe nvarchar(50), subnetstart nvarchar(50), subnetend nvarchar(50));
+CREATE TABLE TsnmpCredentials (CredID int);
+CREATE TABLE TsnmpCredentialsWin (CredID int);
+CREATE TABLE TsnmpCredentialsSSH (CredID int);
+INSERT INTO tsysDBObjects VALUES ('fileserver_overview_space', 'SELECT Drive, Used, Free, Total FROM tsysDiskSpace ORDER BY Drive');
+INSERT INTO tsysDBObjects VALUES ('scan_list_discovery_settings', 'SELECT Servername, Domainname AS Target FROM tsysASDomains UNION ALL SELECT Servername, Workgroup FROM tsysASWorkgroups');
