@@ -25,6 +25,7 @@ namespace Tests
             public int Status;
             public string Body;
             public WebHeaderCollection Headers;
+            public byte[] Bytes;
         }
 
         public static Answer Get(string path, string user = Admin) { return Send(path, user, null); }
@@ -47,9 +48,11 @@ namespace Tests
             try { response = (HttpWebResponse)request.GetResponse(); }
             catch (WebException ex) when (ex.Response != null) { response = (HttpWebResponse)ex.Response; }
             using (response)
-            using (var reader = new StreamReader(response.GetResponseStream()))
+            using (var content = new MemoryStream())
             {
-                return new Answer { Status = (int)response.StatusCode, Body = reader.ReadToEnd(), Headers = response.Headers };
+                response.GetResponseStream().CopyTo(content);
+                byte[] bytes = content.ToArray();
+                return new Answer { Status = (int)response.StatusCode, Body = Encoding.UTF8.GetString(bytes), Headers = response.Headers, Bytes = bytes };
             }
         }
 

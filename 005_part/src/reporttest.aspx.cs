@@ -12,7 +12,7 @@ using System.Web.Security;
 
 public partial class reporttest : NoViewStatePage
 {
-    public License license = (License)CacheController.GetFromCache(Enums.CacheItem.License);
+    public License license = (License)CacheController.GetFromCache(GARTATRO.Enums.CacheItem.License);
 
     public reporttest() 
     {
@@ -24,21 +24,22 @@ public partial class reporttest : NoViewStatePage
     public string dbparams;
     public bool isreadonly;
     public DataTable dschanges;
+    public DataTable ScanServers;
     public int licensedAssets;
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        User.Current().CheckRoleRedirect(Enums.Permission.Report_reports);
+        GARTATRO.User.Current().CheckRoleRedirect(GARTATRO.Enums.Permission.Report_reports);
 
         // The licence-keys report needs a second permission on top of the general report
         // permission; both checks run, so a user must hold both roles.
         if (HttpContext.Current.Request["det"] == "web50scannedlicensekeys")
         {
-            User.Current().CheckRoleRedirect(Enums.Permission.Report_us50stationlicensekeys);
+            GARTATRO.User.Current().CheckRoleRedirect(GARTATRO.Enums.Permission.Report_us50stationlicensekeys);
         }
 
         // Loading runs only after the permission checks, and fills the public fields by reference
         // for the page markup to read.
-        WS.Reportaspx.Report_Load(sender, e, ref url, ref title, ref reportname, ref dbparams, ref isreadonly, ref dschanges, ref licensedAssets);
+        GARTATRO.WS.Reportaspx.Report_Load(sender, e, ref url, ref title, ref reportname, ref dbparams, ref isreadonly, ref dschanges, ref licensedAssets);
     }
 }

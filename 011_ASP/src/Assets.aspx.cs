@@ -49,7 +49,7 @@ public partial class Assets : GARTATRO.NoViewStatePage {
         GARTATRO.User.Current().CheckRoleRedirect(Permission.assetMangement);
 
         // This query fills several datatables.
-        WS.Assets.Load(ref CustomTypesTable, ref states, ref showMassEditInfo, ref multipleScanservers, ref assettypes, ref scanservers, ref licensedAssets);
+        GARTATRO.WS.Assets.Load(ref CustomTypesTable, ref states, ref showMassEditInfo, ref multipleScanservers, ref assettypes, ref scanservers, ref licensedAssets);
     }
     #endregion
 }

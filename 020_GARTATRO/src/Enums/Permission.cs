@@ -22,7 +22,8 @@ namespace GARTATRO.Enums
         SiteConfigurationView,
         ROLE_EDITTYPEMAPPING,
         AdministratorAccess,
-        AccessLS
+        AccessLS,
+        Report_us50stationlicensekeys
     }
 
     /// <summary>
