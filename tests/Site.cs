@@ -28,13 +28,14 @@ namespace Tests
             public byte[] Bytes;
         }
 
-        public static Answer Get(string path, string user = Admin) { return Send(path, user, null); }
+        public static Answer Get(string path, string user = Admin, string agent = null) { return Send(path, user, null, agent); }
 
         public static Answer Post(string path, string form, string user = Admin) { return Send(path, user, form); }
 
-        private static Answer Send(string path, string user, string form)
+        private static Answer Send(string path, string user, string form, string agent = null)
         {
             var request = (HttpWebRequest)WebRequest.Create(Url + path);
+            request.UserAgent = agent;
             request.AllowAutoRedirect = false;
             request.Headers["Authorization"] = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":x"));
             if (form != null)

@@ -69,3 +69,8 @@ INSERT INTO tblAssetGroups (AssetGroup) VALUES ('Servers'), ('Workstations');
 CREATE TABLE tblAssetGroupLink (AssetID int, AssetGroupID int);
 CREATE TABLE tsysAssetRelationTypes (RelationTypeID INTEGER PRIMARY KEY, Name nvarchar(150));
 INSERT INTO tsysAssetRelationTypes (Name) VALUES ('Connected to'), ('Used by');
+CREATE TABLE tsysAssetActions (ActionID INTEGER PRIMARY KEY, Description nvarchar(150), Action nvarchar(1000), Icon nvarchar(150), Sortorder int, Enabled bit, Confirmation bit, Advanced bit);
+CREATE TABLE tsysFiles (VersionID INTEGER PRIMARY KEY, Searchfile nvarchar(500), Enabled bit);
+INSERT INTO tsysFiles (Searchfile, Enabled) VALUES ('%windir%\system32\drivers\etc\hosts', 1);
+CREATE TABLE tsysRegistry (RegID INTEGER PRIMARY KEY, Rootkey nvarchar(50), RegPath nvarchar(500), Regvalue nvarchar(150), Enabled bit);
+INSERT INTO tsysRegistry (Rootkey, RegPath, Regvalue, Enabled) VALUES ('HKEY_LOCAL_MACHINE', 'SOFTWARE\Microsoft\Windows NT\CurrentVersion', 'ProductName', 1);
