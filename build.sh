@@ -20,6 +20,9 @@ export SITE=$TESTSITE PORT=8090 SITE_URL=http://127.0.0.1:8090/
 trap './start-site.sh stop' EXIT
 ./start-site.sh
 status=0
-mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests/bin/Tests.dll -noshadow -xml /tmp/console-tests.xml || status=$?
+# The runner runs in the tests' own domain, so that their library calls read Tests.dll.config.
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* tests/bin/
+cp tests/bin/Tests.dll.config tests/bin/xunit.console.exe.config
+timeout 1200 mono tests/bin/xunit.console.exe tests/bin/Tests.dll -noshadow -noappdomain -xml /tmp/console-tests.xml || status=$?
 grep -o '<assembly [^>]*' /tmp/console-tests.xml | sed -E 's/.* passed="([0-9]+)" failed="([0-9]+)".*/Tests: \1 passed, \2 failed/'
 exit $status

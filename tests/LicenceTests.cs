@@ -8,6 +8,7 @@ namespace Tests
     /// <summary>J10-J12: the configuration overview, agent licences and product keys.</summary>
     public class LicenceTests
     {
+
         private const string Actions = "configuration/HelpdeskLicensesActions.aspx?action=";
 
         private static int AgentLicence(string key)
@@ -63,8 +64,10 @@ namespace Tests
         [Fact]
         public void TheLicensingServerRefusesActivation()
         {
+            string log = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "App_Data", "errors.log");
+            System.IO.File.Delete(log);
             Assert.Null(LicenseController.GetActivationUrl(License.CreateLicenseWithKey("not a key")));
-            Assert.Contains("(403) Forbidden", System.IO.File.ReadAllText(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "App_Data", "errors.log")));
+            Assert.Contains("(403) Forbidden", System.IO.File.ReadAllText(log));
         }
     }
 }

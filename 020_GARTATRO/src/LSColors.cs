@@ -24,7 +24,7 @@ namespace GARTATRO
                 "AA40FF",
                 "1FAEFF",
                 "56C5FF",
-                "0D8CC",
+                "00D8CC",
                 "91D100",
                 "E1B700",
                 "FF76BC",
