@@ -11,6 +11,7 @@ for tool in mono fastcgi-mono-server4 nginx sqlite3 xvfb-run; do
   fi
 done
 dotnet build -nologo -v q web/Web.csproj
+dotnet build -nologo -v q editor/Editor.csproj
 dotnet build -nologo -v q tests/Tests.csproj
 TESTSITE=/tmp/console-test-site
 rm -rf $TESTSITE && cp -r site $TESTSITE && rm -f $TESTSITE/App_Data/console.db
@@ -23,6 +24,6 @@ status=0
 # The runner runs in the tests' own domain, so that their library calls read Tests.dll.config.
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* tests/bin/
 cp tests/bin/Tests.dll.config tests/bin/xunit.console.exe.config
-timeout 1200 mono tests/bin/xunit.console.exe tests/bin/Tests.dll -noshadow -noappdomain -xml /tmp/console-tests.xml || status=$?
+timeout 1200 xvfb-run -a -s "-screen 0 1024x768x24" mono tests/bin/xunit.console.exe tests/bin/Tests.dll -noshadow -noappdomain -xml /tmp/console-tests.xml || status=$?
 grep -o '<assembly [^>]*' /tmp/console-tests.xml | sed -E 's/.* passed="([0-9]+)" failed="([0-9]+)".*/Tests: \1 passed, \2 failed/'
 exit $status

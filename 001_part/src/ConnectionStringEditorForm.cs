@@ -225,15 +225,9 @@ public sealed class ConnectionStringEditorForm : Form
 			if (serverSaved && syncSaved == true)
 				MessageBox.Show("Both configuration files were successfully updated in @LOCALAPPDATA\\quavaTo.com.", "Line of Sight Configuration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			else if (serverSaved && syncSaved == false)
-				if (hasSync == false)
-					MessageBox.Show("Services.exe.config has been updated in @LOCALAPPDATA\\quavaTo.com.", "Line of Sight Configuration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				else
-					MessageBox.Show("Settings.config has been updated in @LOCALAPPDATA\\quavaTo.com.", "Line of Sight Configuration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show("Services.exe.config has been updated in @LOCALAPPDATA\\quavaTo.com.", "Line of Sight Configuration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			else if (serverSaved == false && syncSaved == true)
-				if (hasServer == false)
-					MessageBox.Show("Settings.config has been updated in @LOCALAPPDATA\\quavaTo.com.", "Line of Sight Configuration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				else
-					MessageBox.Show("Services.exe.config has been updated in @LOCALAPPDATA\\quavaTo.com.", "Line of Sight Configuration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show("Settings.config has been updated in @LOCALAPPDATA\\quavaTo.com.", "Line of Sight Configuration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			else if (serverSaved == false && syncSaved == false)
 				if (hasServer && hasSync)
 					MessageBox.Show("No configurations were updated in @LOCALAPPDATA\\quavaTo.com.", "Line of Sight Configuration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -289,15 +283,9 @@ public sealed class ConnectionStringEditorForm : Form
 				if (serverSaved == true && syncSaved == true)
 					message = "Both configuration files were successfully updated in @LOCALAPPDATA\\quavaTo.com.";
 				else if (serverSaved == true && syncSaved == false)
-					if (hasSync == false)
-						message = "Services.exe.config has been updated in @LOCALAPPDATA\\quavaTo.com.";
-					else
-						message = "Settings.config has been updated in @LOCALAPPDATA\\quavaTo.com.";
+					message = "Services.exe.config has been updated in @LOCALAPPDATA\\quavaTo.com.";
 				else if (serverSaved == false && syncSaved == true)
-					if (hasServer == false)
-						message = "Settings.config has been updated in @LOCALAPPDATA\\quavaTo.com.";
-					else
-						message = "Services.exe.config has been updated in @LOCALAPPDATA\\quavaTo.com.";
+					message = "Settings.config has been updated in @LOCALAPPDATA\\quavaTo.com.";
 				else if (serverSaved == false && syncSaved == false)
 					if (hasServer && hasSync)
 						message = "No configurations were updated in @LOCALAPPDATA\\quavaTo.com.";
@@ -379,7 +367,7 @@ public sealed class ConnectionStringEditorForm : Form
 		{
 			if (entry.Key.ToLower().Trim() == currentProviderGrid.SelectedRows[0].Cells[0].Value.ToString().ToLower().Trim())
 			{
-				MessageBox.Show(this, "This parameter already exists.", "Line of Sight Configuration", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(this, "Default parameters cannot be removed.", "Line of Sight Configuration", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
 		}
@@ -450,7 +438,7 @@ public sealed class ConnectionStringEditorForm : Form
 		foreach (KeyValuePair<string, string> entry in currentOperationDefaults)
 			if (entry.Key.ToLower().Trim() == currentOperationsGrid.SelectedRows[0].Cells[0].Value.ToString().ToLower().Trim())
 			{
-				MessageBox.Show(this, "This parameter already exists.", "Line of Sight Configuration", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(this, "Default parameters cannot be removed.", "Line of Sight Configuration", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
 
@@ -495,6 +483,7 @@ public sealed class ConnectionStringEditorForm : Form
 					serverIsSqlClient = isSqlClient;
 				}
 
+				isSqlClient = serverIsSqlClient;
 				currentProviderGrid = dvMonitoringProvider;
 				currentOperationDefaults = serverOperationDefaults;
 				break;
@@ -513,6 +502,7 @@ public sealed class ConnectionStringEditorForm : Form
 					syncIsSqlClient = isSqlClient;
 				}
 
+				isSqlClient = syncIsSqlClient;
 				currentProviderGrid = dvSyncProvider;
 				currentOperationDefaults = syncOperationDefaults;
 				break;
@@ -648,32 +638,32 @@ public sealed class ConnectionStringEditorForm : Form
 	}
 
 	/// <summary>
-	/// The EXEConfiguration children and attributes written here are taken from the file on disk
-	/// and placed into the document parsed from xml, which is then saved as UTF-8 with a byte order
-	/// mark. The file must already contain an EXEConfiguration element, or fileNode is null and the
-	/// copy throws.
+	/// The EXEConfiguration children and attributes edited in xml are placed into the
+	/// EXEConfiguration element of the config file on disk, which is then saved as UTF-8 with a
+	/// byte order mark. The file must already contain an EXEConfiguration element, or fileNode is
+	/// null and the copy throws.
 	/// </summary>
 	private void WriteXmlConfiguration(string path, string xml)
 	{
 		var fileText = File.ReadAllText(path);
 		var fileDocument = LoadXmlDocument(fileText);
-		var fileNode = fileDocument.SelectSingleNode("EXEConfiguration");
+		var fileNode = fileDocument.SelectSingleNode("//EXEConfiguration");
 
 		var document = LoadXmlDocument(xml);
 		var node = document.SelectSingleNode("EXEConfiguration");
 
-		node.InnerXml = fileNode.InnerXml;
+		fileNode.InnerXml = node.InnerXml;
 
-		foreach (XmlAttribute attr in fileNode.Attributes)
+		foreach (XmlAttribute attr in node.Attributes)
 		{
-			var copy = document.CreateAttribute(attr.Name);
+			var copy = fileDocument.CreateAttribute(attr.Name);
 			copy.Value = attr.Value;
-			node.Attributes.SetNamedItem(copy);
+			fileNode.Attributes.SetNamedItem(copy);
 		}
 
 		using (var writer = new StreamWriter(path, false, Encoding.UTF8))
 		{
-			document.Save(writer);
+			fileDocument.Save(writer);
 		}
 	}
 
@@ -714,7 +704,8 @@ public sealed class ConnectionStringEditorForm : Form
 	}
 
 	/// <summary>
-	/// The grid holds a placeholder for user id, so the real value comes from userId. Every key
+	/// The grid holds a placeholder for user id, so the real value comes from userId. The provider
+	/// defaults are the program's own parameters, not keywords, and are left out; every other key
 	/// must be a keyword SqlConnectionStringBuilder recognises; Add throws ArgumentException for
 	/// any other.
 	/// </summary>
@@ -726,6 +717,8 @@ public sealed class ConnectionStringEditorForm : Form
 		{
 			key = row.Cells[0].Value.ToString();
 			var value = row.Cells[1].Value.ToString();
+			if (sqlProviderDefaults.Keys.Any(name => name.Equals(key, StringComparison.OrdinalIgnoreCase)))
+				continue;
 			if (key.ToLower().Equals("user id"))
 				builder.Add(key, userId);
 			else
@@ -745,7 +738,8 @@ public sealed class ConnectionStringEditorForm : Form
 		{
 			var key = row.Cells[0].Value.ToString();
 			var value = row.Cells[1].Value.ToString();
-			builder.Add(key, value);
+			if (!sqlCeProviderDefaults.Keys.Any(name => name.Equals(key, StringComparison.OrdinalIgnoreCase)))
+				builder.Add(key, value);
 		}
 
 		return builder.ConnectionString;
@@ -1694,7 +1688,7 @@ public sealed class ConnectionStringEditorForm : Form
 					{
 						if (property.PropertyType.Name.Equals("Int32") || property.PropertyType.Name.Equals("String") || property.PropertyType.Name.Equals("Boolean") || property.PropertyType.Name.Equals("Integer") || property.PropertyType.Name.Equals("TimeSpan"))
 						{
-							if (property.CanWrite && property.DeclaringType.Name.Equals("DbConnectionStringBuilder"))
+							if (property.CanWrite && !property.DeclaringType.Name.Equals("DbConnectionStringBuilder"))
 							{
 								key = property.Name;
 
@@ -1722,7 +1716,7 @@ public sealed class ConnectionStringEditorForm : Form
 					{
 						if (property.PropertyType.Name.Equals("Int32") || property.PropertyType.Name.Equals("String") || property.PropertyType.Name.Equals("Boolean"))
 						{
-							if (property.CanWrite && property.DeclaringType.Name.Equals("DbConnectionStringBuilder"))
+							if (property.CanWrite && !property.DeclaringType.Name.Equals("DbConnectionStringBuilder"))
 							{
 								key = property.Name;
 
