@@ -3,10 +3,10 @@
 # the tests, and runs the tests against a copy of the site started on 127.0.0.1:8090.
 set -e
 cd "$(dirname "$0")"
-for tool in mono fastcgi-mono-server4 nginx sqlite3 xvfb-run; do
+for tool in mono fastcgi-mono-server4 nginx sqlite3 xvfb-run xauth; do
   if ! command -v $tool > /dev/null; then
     apt-get update -qq
-    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete mono-fastcgi-server4 nginx sqlite3 xvfb > /dev/null
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete mono-fastcgi-server4 nginx sqlite3 xvfb xauth > /dev/null
     break
   fi
 done
