@@ -13,6 +13,7 @@ if [ "$1" = stop ]; then
   exit 0
 fi
 "$0" stop
+[ -f "$SITE/bin/GARTATRO.Web.dll" ] || dotnet build -nologo -v q web/Web.csproj > /dev/null
 mkdir -p $RUN
 [ -f "$SITE/App_Data/console.db" ] || sqlite3 "$SITE/App_Data/console.db" < "$SITE/App_Data/schema.sql"
 cat > $RUN/nginx.conf <<CONF
