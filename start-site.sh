@@ -39,4 +39,5 @@ http {
 CONF
 MONO_IOMAP=all nohup fastcgi-mono-server4 /applications=/:$SITE /socket=tcp:127.0.0.1:$((PORT + 1)) > $RUN/fastcgi.log 2>&1 &
 nginx -c $RUN/nginx.conf
+for i in $(seq 60); do (echo > /dev/tcp/127.0.0.1/$((PORT + 1))) 2> /dev/null && break; sleep 1; done
 echo "http://127.0.0.1:$PORT/"
