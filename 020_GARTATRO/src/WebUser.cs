@@ -39,7 +39,6 @@ namespace GARTATRO
             Agent = (bool)row.Rows[0]["IsAgent"];
             Admin = DB.ExecuteDataset("SELECT ID FROM tsysadmins WHERE Domain = @p1 AND AdminName = @p2", true,
                 DB.NewDBParameter("@p1", domain), DB.NewDBParameter("@p2", name)).Rows.Count > 0;
-            SessionObjects["assetcount"] = System.Convert.ToInt32(DB.ExecuteScalar("SELECT COUNT(*) FROM tblAssets"));
         }
 
         /// <summary>The date format for the jQuery datepicker, e.g. dd/mm/yy for dd/MM/yyyy.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Web.UI;
 using System.Web.UI.WebControls;
 
 namespace GARTATRO
@@ -23,7 +24,8 @@ namespace GARTATRO
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            DropDownList report = FindControl("WidgetForm") == null ? null : FindControl("WidgetForm").FindControl("report") as DropDownList;
+            Control form = FindControl("WidgetForm");
+            DropDownList report = form == null ? null : form.FindControl("report") as DropDownList;
             if (report != null)
             {
                 TextBox txtheight = (TextBox)report.NamingContainer.FindControl("txtheight");
@@ -34,7 +36,7 @@ namespace GARTATRO
                     SaveSetting("height", Request.Form[txtheight.UniqueID]);
                     SaveSetting("top", Request.Form[txtTop.UniqueID]);
                 }
-                foreach (DataRow row in DB.ExecuteDataset("SELECT HomepageQuery, Homepagetitle FROM tsysReportPages ORDER BY Homepagetitle", true).Rows)
+                foreach (DataRow row in DB.ExecuteObject("web50GetReportpages", true).Rows)
                 {
                     report.Items.Add(new ListItem(row["Homepagetitle"].ToString(), row["HomepageQuery"].ToString()));
                 }

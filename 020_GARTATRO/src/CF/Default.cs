@@ -12,7 +12,9 @@ namespace GARTATRO.CF
         public static void Load(ref DataTable Dsservices, ref LicenseType LicenseEdition, ref LicenseStatus LicenseStatus, ref string Serviceversion, ref string Validuntil, ref string Webversion, ref bool Updates, ref DataTable agentlicenses, ref DataTable standardlicense, ref bool standardused, ref DataTable apikeys, ref int activeagents, ref bool agenttrial, ref string agenttrialvalidto, ref int trialleft)
         {
             var license = (License)CacheController.GetFromCache(CacheItem.License);
-            string dateFormat = User.Current().DateFormat;
+            WebUser user = User.Current();
+            string dateFormat = user.DateFormat;
+            user.SessionObjects["assetcount"] = Convert.ToInt32(DB.ExecuteScalar("SELECT COUNT(*) FROM tblAssets"));
 
             Dsservices = DB.ExecuteDataset("SELECT Servername AS servername, Version AS version FROM tsysASServers ORDER BY Servername", true);
             Serviceversion = Dsservices.Rows.Count > 0 ? Dsservices.Rows[0]["version"].ToString() : "";

@@ -30,7 +30,7 @@ namespace GARTATRO.Widgets
                 page.SaveSetting("showlegend", form[chkShowlegend.UniqueID] == "on" ? "1" : "0");
                 page.SaveSetting("legendposition", form[drplegendposition.UniqueID]);
             }
-            foreach (DataRow row in DB.ExecuteDataset("SELECT HomepageQuery, Homepagetitle FROM tsysReportPages ORDER BY Homepagetitle", true).Rows)
+            foreach (DataRow row in DB.ExecuteObject("web50GetReportpages", true).Rows)
             {
                 report.Items.Add(new ListItem(row["Homepagetitle"].ToString(), row["HomepageQuery"].ToString()));
             }

@@ -20,7 +20,7 @@ namespace GARTATRO.Widgets
             {
                 page.SaveSetting("page", page.Request.Form[SelectPage.UniqueID]);
             }
-            dspages = DB.ExecuteDataset("SELECT HomepageQuery, Homepagetitle FROM tsysReportPages ORDER BY Homepagetitle", true);
+            dspages = DB.ExecuteObject("web50GetReportpages", true);
             SelectPage.DataSource = dspages;
             SelectPage.DataValueField = "HomepageQuery";
             SelectPage.DataTextField = "Homepagetitle";
