@@ -15,7 +15,6 @@ dotnet build -nologo -v q editor/Editor.csproj
 dotnet build -nologo -v q tests/Tests.csproj
 TESTSITE=/tmp/console-test-site
 rm -rf $TESTSITE && cp -r site $TESTSITE && rm -f $TESTSITE/App_Data/console.db
-sed -i 's|127.0.0.1:8080/|127.0.0.1:8090/|' $TESTSITE/web.config
 cat $TESTSITE/App_Data/schema.sql tests/data.sql | sqlite3 $TESTSITE/App_Data/console.db
 export SITE=$TESTSITE PORT=8090 SITE_URL=http://127.0.0.1:8090/
 trap './start-site.sh stop' EXIT

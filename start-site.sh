@@ -15,6 +15,7 @@ fi
 "$0" stop
 [ -f "$SITE/bin/GARTATRO.Web.dll" ] || dotnet build -nologo -v q web/Web.csproj > /dev/null
 mkdir -p $RUN
+sed -i "s|127.0.0.1:[0-9]*/stubs/licenseserver/|127.0.0.1:$PORT/stubs/licenseserver/|" "$SITE/web.config"
 [ -f "$SITE/App_Data/console.db" ] || sqlite3 "$SITE/App_Data/console.db" < "$SITE/App_Data/schema.sql"
 cat > $RUN/nginx.conf <<CONF
 daemon on;

@@ -30,11 +30,31 @@ namespace Tests
         }
 
         [Fact]
-        public void ConfigurationPageRedirectsAUserWithoutThePermission()
+        public void ConfigurationPageFollowsTheStoredAdministratorsAndRedirectsOthers()
         {
-            var page = Site.Get("configuration/Default.aspx", Site.Plain);
+            const string user = @"CORP\later";
+            var page = Site.Get("configuration/Default.aspx", user);
             Assert.Equal(302, page.Status);
             Assert.EndsWith("noaccess.aspx?failed=1&permissions=SiteConfigurationView", page.Headers["Location"]);
+            Site.Sql("INSERT INTO tsysadmins(Domain, AdminName) VALUES ('CORP', 'later')");
+            Assert.Equal(200, Site.Get("configuration/Default.aspx", user).Status);
+            Site.Sql("DELETE FROM tsysadmins WHERE AdminName = 'later'");
+            Assert.Equal(302, Site.Get("configuration/Default.aspx", user).Status);
+        }
+
+        [Fact]
+        public void TheNoAccessPageNamesThePermissionsEncoded()
+        {
+            var page = Site.Get("noaccess.aspx?failed=1&permissions=%3Cb%3EAgent%20Permissions", Site.Plain);
+            Assert.Equal(200, page.Status);
+            Assert.Contains("&lt;b&gt;Agent Permissions", page.Body);
+        }
+
+        [Fact]
+        public void TheStartPointsTheLicensingServerSettingAtItsOwnPort()
+        {
+            string config = System.IO.File.ReadAllText(System.IO.Path.Combine(Site.Folder, "web.config"));
+            Assert.Contains("\"" + Site.Url + "stubs/licenseserver/\"", config);
         }
 
         [Fact]

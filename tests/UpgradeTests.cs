@@ -12,11 +12,28 @@ namespace Tests
             {
                 Site.Sql("UPDATE tsysconfig SET SchemaVersion = '0'");
                 Assert.Equal("False", Site.Get("UpgradeInProgress.aspx?action=checkReady").Body);
-                Assert.Contains("Processing script <span id=\"currentSchema\">", Site.Get("UpgradeInProgress.aspx?action=schema").Body);
+                Assert.Contains("Processing script <span id=\"currentSchema\">0</span>", Site.Get("UpgradeInProgress.aspx?action=schema").Body);
             }
             finally
             {
                 Site.Sql("UPDATE tsysconfig SET SchemaVersion = '1'");
+            }
+            Assert.Equal("True", Site.Get("UpgradeInProgress.aspx?action=checkReady").Body);
+            Assert.Contains("Processing script <span id=\"currentSchema\">1</span>", Site.Get("UpgradeInProgress.aspx?action=schema").Body);
+        }
+
+        [Fact]
+        public void AServerFlaggedAsUpdatingIsNamedAndKeepsTheConsoleWaiting()
+        {
+            try
+            {
+                Site.Sql("UPDATE tsysASServers SET Updating = 1");
+                Assert.Equal("False", Site.Get("UpgradeInProgress.aspx?action=checkReady").Body);
+                Assert.Contains("Scanserver 'SCANSRV01' is currently updating", Site.Get("UpgradeInProgress.aspx?action=server").Body);
+            }
+            finally
+            {
+                Site.Sql("UPDATE tsysASServers SET Updating = 0");
             }
             Assert.Equal("True", Site.Get("UpgradeInProgress.aspx?action=checkReady").Body);
         }

@@ -9,7 +9,8 @@ namespace ASP
 {
     /// <summary>
     /// The application class of the precompiled site (bin/App_global.asax.compiled names it).
-    /// Its start sets the Application values and fills the cache that the pages read.
+    /// Its start sets the Application values and fills the cache that the pages read; each request
+    /// reads the schema version and the scanning server flagged as updating afresh.
     /// </summary>
     public class global_asax : HttpApplication
     {
@@ -18,8 +19,6 @@ namespace ASP
             Application["IsSqlServer"] = System.Configuration.ConfigurationManager.ConnectionStrings["Database"].ProviderName == "System.Data.SqlClient";
             Application["webversion"] = typeof(global_asax).Assembly.GetName().Version.ToString();
             Application["nativeDateFormat"] = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
-            Application["CurrentSchema"] = General.GetSchemaVersion();
-            Application["ServerCurrentlyUpdating"] = "";
             Application["CredentialEncryption"] = new CredentialEncryption(System.Security.Cryptography.DataProtectionScope.LocalMachine);
             CacheController.AddToCache(CacheItem.WebUsers, new Dictionary<string, WebUser>());
             CacheController.AddToCache(CacheItem.IISVersion, "Mono FastCGI server");
@@ -28,6 +27,12 @@ namespace ASP
             CacheController.AddToCache(CacheItem.KBCategories_lock, new object());
             CacheController.AddToCache(CacheItem.News, NewsController.GetNewsFromQuery());
             CacheController.AddToCache(CacheItem.News_lock, new object());
+        }
+
+        protected void Application_BeginRequest(object sender, EventArgs e)
+        {
+            Application["CurrentSchema"] = General.GetSchemaVersion();
+            Application["ServerCurrentlyUpdating"] = (DB.ExecuteScalar("SELECT TOP 1 Servername FROM tsysASServers WHERE Updating = 1") ?? "").ToString();
         }
     }
 }

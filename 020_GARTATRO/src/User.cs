@@ -6,7 +6,8 @@ using GARTATRO.Enums;
 namespace GARTATRO
 {
     /// <summary>
-    /// Finds the web user of the request, kept in the WebUsers cache by session.
+    /// Finds the web user of the request, kept in the WebUsers cache by session; a request
+    /// without session state keeps its own for that request only.
     /// </summary>
     public static class User
     {
@@ -14,7 +15,16 @@ namespace GARTATRO
         {
             HttpContext context = HttpContext.Current;
             string name = context.User.Identity.Name;
-            string key = context.Session != null ? context.Session.SessionID : name;
+            if (context.Session == null)
+            {
+                var own = context.Items["WebUser"] as WebUser;
+                if (own == null)
+                {
+                    context.Items["WebUser"] = own = new WebUser(name);
+                }
+                return own;
+            }
+            string key = context.Session.SessionID;
             var users = (Dictionary<string, WebUser>)CacheController.GetFromCache(CacheItem.WebUsers);
             lock (users)
             {

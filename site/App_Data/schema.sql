@@ -6,7 +6,7 @@ CREATE TABLE tsysWebUsers (PageID INTEGER PRIMARY KEY, Username nvarchar(150), D
 CREATE TABLE tsysadmins (ID INTEGER PRIMARY KEY, Domain nvarchar(150), AdminName nvarchar(150));
 CREATE TABLE tsysDBObjects (DBObjname nvarchar(150) PRIMARY KEY, query nvarchar(4000));
 CREATE TABLE tsysASServers (Servername nvarchar(150) PRIMARY KEY, DNSName nvarchar(150), DomainName nvarchar(150), IsDomain bit, Currentuser nvarchar(150), StartIP nvarchar(50), EndIP nvarchar(50), Version nvarchar(50),
-  activescanning bit DEFAULT 0, workgroupscanning bit DEFAULT 0, IPscannow bit DEFAULT 0, enableWarrantyScanning bit DEFAULT 0, Day1rep bit, Day2rep bit, Day3rep bit, Day4rep bit, Day5rep bit, Day6rep bit, Day7rep bit);
+  activescanning bit DEFAULT 0, workgroupscanning bit DEFAULT 0, IPscannow bit DEFAULT 0, enableWarrantyScanning bit DEFAULT 0, Day1rep bit, Day2rep bit, Day3rep bit, Day4rep bit, Day5rep bit, Day6rep bit, Day7rep bit, Updating bit DEFAULT 0);
 INSERT INTO tsysASServers (Servername, DNSName, DomainName, IsDomain, Currentuser, StartIP, EndIP, Version) VALUES ('SCANSRV01', 'corp.local', 'CORP', 1, 'CORP\svc-scan', '192.168.1.1', '192.168.1.254', '5.0.0.1');
 CREATE TABLE TsysCredentials (CredID INTEGER PRIMARY KEY, CredName nvarchar(150), Username nvarchar(150), Password nvarchar(4000), KeyHash int, GlobalKey bit, CredType int);
 INSERT INTO TsysCredentials (CredName, Username, Password, GlobalKey, CredType) VALUES ('Global Windows credentials', '', '', 1, 1), ('Global SNMP community', '', '', 1, 2), ('Global SSH credentials', '', '', 1, 3), ('Global VMware credentials', '', '', 1, 4);
