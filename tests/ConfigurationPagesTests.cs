@@ -13,7 +13,7 @@ namespace Tests
             var body = Site.Get(UserPages + "adduseraction").Body;
             Assert.Contains("value=\"action.gif\"  selected=\"selected\"", body);
             Assert.Contains("name=\"Description\"", body);
-            Site.Post(UserPages + "saveuseraction", "__VIEWSTATE=&Description=Remote+desktop&aAction=mstsc+%2Fv%3A%7Bassetname%7D&Icon=computer.gif&Sortorder=3&Enabled=on");
+            Site.Post(UserPages + "adduseraction", "__VIEWSTATE=&Description=Remote+desktop&aAction=mstsc+%2Fv%3A%7Bassetname%7D&Icon=computer.gif&Sortorder=3&Enabled=on");
             var row = Site.Sql("SELECT Action, Icon, Sortorder, Enabled, Confirmation FROM tsysAssetActions WHERE Description = 'Remote desktop'").Rows[0];
             Assert.Equal("mstsc /v:{assetname}", row[0]);
             Assert.Equal("computer.gif", row[1]);
@@ -25,10 +25,10 @@ namespace Tests
         [Fact]
         public void AllowedAdministratorsAreAddedEditedListedAndDeleted()
         {
-            Site.Post(UserPages + "saveallowedadmin&id=0", "__VIEWSTATE=&Domain=LAB&AdminName=zed");
+            Site.Post(UserPages + "actallowedadminadd", "__VIEWSTATE=&Domain=LAB&AdminName=zed");
             string id = Site.Sql("SELECT ID FROM tsysadmins WHERE AdminName = 'zed'").Rows[0][0].ToString();
             Assert.Contains("zed\"/></td>", Site.Get(UserPages + "actallowedadminadd&id=" + id).Body);
-            Site.Post(UserPages + "saveallowedadmin&id=" + id, "__VIEWSTATE=&Domain=LAB&AdminName=ann");
+            Site.Post(UserPages + "actallowedadminadd&id=" + id, "__VIEWSTATE=&Domain=LAB&AdminName=ann");
             var list = Site.Get(UserPages + "getallowedadmins&sort=3&order=asc&dom=LAB").Body;
             Assert.Contains(">ann<", list);
             Assert.DoesNotContain(">admin<", list);
@@ -72,11 +72,19 @@ namespace Tests
         }
 
         [Fact]
-        public void HelpdeskUsersActionsOpensWithBothForms()
+        public void APermissionGivenThroughTheHelpdeskFormsOpensThePageThatChecksIt()
         {
-            var body = Site.Get("configuration/HelpdeskUsers/HelpdeskUsersActions.aspx").Body;
+            const string Page = "configuration/HelpdeskUsers/HelpdeskUsersActions.aspx", helper = @"CORP\helper";
+            var body = Site.Get(Page).Body;
             Assert.Contains("id=\"frmaddpermission\"", body);
             Assert.Contains("id=\"frmchangepermission\"", body);
+            Assert.Equal(302, Site.Get("configuration/Default.aspx", helper).Status);
+            Site.Post(Page, "action=addpermission&username=CORP%5Chelper&permission=SiteConfigurationView");
+            var id = Site.Sql("SELECT ID FROM tsysHelpdeskUserPermissions WHERE Username = @p0 AND Permission = 'SiteConfigurationView'", helper).Rows[0][0];
+            Assert.Equal(200, Site.Get("configuration/Default.aspx", helper).Status);
+            Site.Post(Page + "?id=" + id, "action=changepermission&id=" + id + "&permission=General");
+            Assert.Equal("General", Site.Sql("SELECT Permission FROM tsysHelpdeskUserPermissions WHERE ID = @p0", id).Rows[0][0]);
+            Assert.Equal(302, Site.Get("configuration/Default.aspx", helper).Status);
         }
 
         [Fact]

@@ -4,8 +4,9 @@ using System.Data;
 /// <summary>
 /// Code-behind of configuration/UserPages/UserpagesActions.aspx: the forms to add a user action
 /// (Form1) and an allowed administrator (Form2), the list of allowed administrators (with its
-/// sort and filters), and the posts that save them: action=saveuseraction,
-/// action=saveallowedadmin (id 0 adds) and action=deleteallowedadmin.
+/// sort and filters), and the posts that save them: each form posts back to its own URL,
+/// action=adduseraction and action=actallowedadminadd (an id other than 0 changes that row), and
+/// action=deleteallowedadmin.
 /// </summary>
 public class Configuration_UserPages_UserpagesActions : System.Web.UI.Page
 {
@@ -28,14 +29,14 @@ public class Configuration_UserPages_UserpagesActions : System.Web.UI.Page
         {
             switch (Request["action"])
             {
-                case "saveuseraction":
+                case "adduseraction":
                     int sortorder;
                     int.TryParse(Sortorder.Text, out sortorder);
                     GARTATRO.DB.ExecuteNonQuery("INSERT INTO tsysAssetActions(Description, Action, Icon, Sortorder, Enabled, Confirmation, Advanced) VALUES(@p1, @p2, @p3, @p4, @p5, @p6, @p7)",
                         GARTATRO.DB.NewDBParameter("@p1", Description.Text), GARTATRO.DB.NewDBParameter("@p2", aAction.Text), GARTATRO.DB.NewDBParameter("@p3", Request.Form["Icon"]),
                         GARTATRO.DB.NewDBParameter("@p4", sortorder), GARTATRO.DB.NewDBParameter("@p5", Enabled.Checked), GARTATRO.DB.NewDBParameter("@p6", Confirmation.Checked), GARTATRO.DB.NewDBParameter("@p7", Advanced.Checked));
                     break;
-                case "saveallowedadmin":
+                case "actallowedadminadd":
                     if ((Request["id"] ?? "0") == "0")
                         GARTATRO.DB.ExecuteNonQuery("INSERT INTO tsysadmins(Domain, AdminName) VALUES(@p1, @p2)", GARTATRO.DB.NewDBParameter("@p1", Request.Form["Domain"]), GARTATRO.DB.NewDBParameter("@p2", Request.Form["AdminName"]));
                     else

@@ -7,8 +7,8 @@ namespace GARTATRO
 {
     /// <summary>
     /// A signed-in user, DOMAIN\name, with the row of tsysWebUsers that holds the settings. The
-    /// users listed in tsysadmins hold every permission; the others hold only General, the access
-    /// to the console itself.
+    /// users listed in tsysadmins hold every permission; the others hold General, the access to
+    /// the console itself, and the permissions stored for them in tsysHelpdeskUserPermissions.
     /// </summary>
     public class WebUser
     {
@@ -20,6 +20,7 @@ namespace GARTATRO
         public string AssetState = "";
         public string Locale = "en";
         public string CultureCode = "en-US";
+        public List<string> Permissions = new List<string>();
         public Dictionary<string, object> SessionObjects = new Dictionary<string, object>();
 
         public WebUser(string username)
@@ -39,6 +40,10 @@ namespace GARTATRO
             Agent = (bool)row.Rows[0]["IsAgent"];
             Admin = DB.ExecuteDataset("SELECT ID FROM tsysadmins WHERE Domain = @p1 AND AdminName = @p2", true,
                 DB.NewDBParameter("@p1", domain), DB.NewDBParameter("@p2", name)).Rows.Count > 0;
+            foreach (DataRow permission in DB.ExecuteDataset("SELECT Permission FROM tsysHelpdeskUserPermissions WHERE Username = @p1", true, DB.NewDBParameter("@p1", username)).Rows)
+            {
+                Permissions.Add(permission["Permission"].ToString());
+            }
         }
 
         /// <summary>The date format for the jQuery datepicker, e.g. dd/mm/yy for dd/MM/yyyy.</summary>
@@ -54,7 +59,7 @@ namespace GARTATRO
 
         public bool IsInRole(Permission permission)
         {
-            return Admin || permission == Permission.General;
+            return Admin || permission == Permission.General || Permissions.Contains(permission.ToString());
         }
 
         public bool IsAgent()

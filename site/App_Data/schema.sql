@@ -4,6 +4,7 @@ CREATE TABLE tsysconfig (SchemaVersion nvarchar(10), Firstrun bit, updatecheck b
 INSERT INTO tsysconfig VALUES ('1', 1, 0, NULL, '', NULL, NULL, 0);
 CREATE TABLE tsysWebUsers (PageID INTEGER PRIMARY KEY, Username nvarchar(150), DateFormat nvarchar(50), IsAgent bit);
 CREATE TABLE tsysadmins (ID INTEGER PRIMARY KEY, Domain nvarchar(150), AdminName nvarchar(150));
+CREATE TABLE tsysHelpdeskUserPermissions (ID INTEGER PRIMARY KEY, Username nvarchar(150), Permission nvarchar(100));
 CREATE TABLE tsysDBObjects (DBObjname nvarchar(150) PRIMARY KEY, query nvarchar(4000));
 CREATE TABLE tsysASServers (Servername nvarchar(150) PRIMARY KEY, DNSName nvarchar(150), DomainName nvarchar(150), IsDomain bit, Currentuser nvarchar(150), StartIP nvarchar(50), EndIP nvarchar(50), Version nvarchar(50),
   activescanning bit DEFAULT 0, workgroupscanning bit DEFAULT 0, IPscannow bit DEFAULT 0, enableWarrantyScanning bit DEFAULT 0, Day1rep bit, Day2rep bit, Day3rep bit, Day4rep bit, Day5rep bit, Day6rep bit, Day7rep bit, Updating bit DEFAULT 0);
