@@ -42,7 +42,8 @@ namespace Tests
         public void OUTreeNestsAsTheStoredOUs()
         {
             var body = Site.Get("Widgets/CompOUOverview.aspx?TabControlID=4").Body;
-            Assert.Matches("padding-left: 16px.*EU</div>\\s*<div[^>]*padding-left: 32px.*Sales</div>\\s*<div[^>]*padding-left: 48px.*PC1 <span class=\"lg\">\\(1\\)", body);
+            const string Folded = "<div class=\"ou\" style=\"padding-left: 16px; display: none\">", Expander = "<img class=\"ouexpander\" src=\"/images/expand.gif\"[^>]*> ";
+            Assert.Matches(Folded + Expander + "<img[^>]*> EU\\s*" + Folded + Expander + "<img[^>]*> Sales\\s*" + Folded + "<img[^>]*> PC1 <span class=\"lg\">\\(1\\)</span>\\s*</div>\\s*</div>\\s*" + Folded + "<img", body);
             Assert.Contains("images/ar3.gif\" width=\"9\" height=\"9\" /> PC2", body);
         }
 

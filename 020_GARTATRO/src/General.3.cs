@@ -18,16 +18,23 @@ namespace GARTATRO
             User.Current().CheckRoleRedirect(Enums.Permission.General);
         }
 
-        /// <summary>Appends the markup of the OU's children, one line each, depth first.</summary>
+        /// <summary>
+        /// Appends the markup of the OU's children, depth first: each child's div holds the divs of
+        /// its own children, which start folded, and a child that has children starts with the
+        /// expander image that the widget's script toggles.
+        /// </summary>
         public static void GenerateComputerOU(OU ou, ref string result)
         {
             foreach (DictionaryEntry entry in ou.Children)
             {
                 OU child = (OU)entry.Value;
-                result += "<div class=\"ou\" style=\"padding-left: " + (child.Level * 16) + "px\"><img src=\"" + PathPrefix() + "images/ar1.gif\" width=\"9\" height=\"9\" /> "
+                result += "<div class=\"ou\" style=\"padding-left: 16px; display: none\">"
+                    + (child.Children.Count > 0 ? "<img class=\"ouexpander\" src=\"" + PathPrefix() + "images/expand.gif\" width=\"9\" height=\"9\" /> " : "")
+                    + "<img src=\"" + PathPrefix() + "images/ar1.gif\" width=\"9\" height=\"9\" /> "
                     + HttpUtility.HtmlEncode(child.Displayname)
-                    + (child.Total == null ? "" : " <span class=\"lg\">(" + HttpUtility.HtmlEncode(child.Total) + ")</span>") + "</div>\n";
+                    + (child.Total == null ? "" : " <span class=\"lg\">(" + HttpUtility.HtmlEncode(child.Total) + ")</span>") + "\n";
                 GenerateComputerOU(child, ref result);
+                result += "</div>\n";
             }
         }
     }
