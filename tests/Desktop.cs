@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml.Linq;
 
 namespace Tests
 {
@@ -17,7 +16,7 @@ namespace Tests
     {
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "editor-test-" + Guid.NewGuid().ToString("N"));
         public readonly string ServerFile, SyncFile;
-        public readonly ConnectionStringEditorForm Form;
+        public ConnectionStringEditorForm Form;
         public readonly Queue<Action<Form, string>> Answers = new Queue<Action<Form, string>>();
         public readonly List<string> Messages = new List<string>();
         private readonly Timer timer = new Timer { Interval = 50 };
@@ -43,13 +42,15 @@ namespace Tests
                 }
             };
             timer.Start();
-            Form = new ConnectionStringEditorForm(ServerFile, SyncFile, Xml(ServerFile), Xml(SyncFile));
-            Form.Show();
+            Open();
         }
 
-        private static string Xml(string file)
+        /// <summary>Opens the editor on the files, as the program does.</summary>
+        public void Open()
         {
-            return XDocument.Load(file).Root.Element("EXEConfiguration").ToString();
+            MethodInfo readXml = typeof(Program).GetMethod("ReadXml", BindingFlags.NonPublic | BindingFlags.Static);
+            Form = new ConnectionStringEditorForm(ServerFile, SyncFile, (string)readXml.Invoke(null, new object[] { ServerFile }), (string)readXml.Invoke(null, new object[] { SyncFile }));
+            Form.Show();
         }
 
         /// <summary>Answers the next modal form by closing it with the result.</summary>

@@ -23,6 +23,12 @@ namespace Tests
         {
             using (var editor = new Desktop())
             {
+                // The sample server file's connection string was plain; opening protects it and
+                // keeps the rest of the file.
+                Assert.Equal("Data Source=monitoring.sdf;Max Database Size=512", ConnectionString(editor.ServerFile));
+                var file = XDocument.Load(editor.ServerFile).Root;
+                Assert.Equal("MonitoringEngineInitializationString", file.Element("appSettings").Element("add").Attribute("key").Value);
+                Assert.Equal("CacheLifetime", file.Element("EXEConfiguration").Element("add").Attribute("name").Value);
                 Assert.Equal("monitoring.sdf", editor.Rows("dvMonitoringProvider")["Data Source"]);
                 Assert.Equal("POINT_DEVICES_SELECT_WITH_MEASUREMENTS", editor.Rows("dvMonitoringOperations")["MonitoringEngineInitializationString"]);
                 var tabs = editor.Field<TabControl>("tcParameters");
@@ -93,6 +99,9 @@ namespace Tests
                 editor.Click("OnAddProviderClick");
                 editor.Fill("txtName", "PollInterval", "txtValue", "00:05:00");
                 editor.Click("OnAddOperationClick");
+                editor.Select("dvMonitoringOperations", "MonitoringEngineInitializationString");
+                editor.Fill("txtValue", "POINT_DEVICES_SELECT");
+                editor.Click("OnEditOperationClick");
                 editor.Answer(DialogResult.OK);
                 editor.Click("OnSaveClick");
                 Assert.Contains("Both configuration files were successfully updated in @LOCALAPPDATA\\quavaTo.com.", editor.Messages);
@@ -103,6 +112,25 @@ namespace Tests
                 Assert.Contains("name=\"PollInterval\" value=\"00:05:00\"", operations);
                 Assert.Contains("name=\"CacheLifetime\"", operations);
                 Assert.Contains("name=\"CacheSynchronizationRetryInterval\"", XDocument.Load(editor.SyncFile).Root.Element("EXEConfiguration").ToString());
+
+                editor.Form.Dispose();
+                editor.Open();
+                var rows = editor.Rows("dvMonitoringOperations");
+                Assert.Equal("00:05:00", rows["PollInterval"]);
+                Assert.Equal("00:10:00", rows["CacheLifetime"]);
+                Assert.Equal("POINT_DEVICES_SELECT", rows["MonitoringEngineInitializationString"]);
+            }
+        }
+
+        [Fact]
+        public void MenuSaveKeepsTheSynchronizationConnectionString()
+        {
+            using (var editor = new Desktop())
+            {
+                editor.Answer(DialogResult.OK);
+                editor.Click("OnMenuSaveClick");
+                Assert.Contains("Both configuration files were successfully updated in @LOCALAPPDATA\\quavaTo.com.", editor.Messages);
+                Assert.Equal("Data Source=sync.sdf", ConnectionString(editor.SyncFile));
             }
         }
 
@@ -132,7 +160,7 @@ namespace Tests
                 editor.Click("OnExportClick");
                 string text = File.ReadAllText(export);
                 Assert.Contains("<Server>\t<add name=\"Data Source\" value=\"monitoring.sdf\" />", text);
-                Assert.Contains("<Services>\t<add name=\"CacheSynchronizationInterval\" value=\"1.00:00:00\" />", text);
+                Assert.Matches("<Services>\t<add name=\"SyncBatchSize\" value=\"500\" />[^<]*<add name=\"CacheSynchronizationInterval\" value=\"1.00:00:00\" />", text);
             }
         }
 
@@ -154,8 +182,15 @@ namespace Tests
         }
 
         [Fact]
-        public void ClosingWithUnsavedChangesAsks()
+        public void ClosingAsksOnlyWithUnsavedChanges()
         {
+            using (var editor = new Desktop())
+            {
+                editor.Answer(DialogResult.Cancel);
+                editor.Form.Close();
+                Assert.Empty(editor.Messages);
+                Assert.False(editor.Form.Visible);
+            }
             using (var editor = new Desktop())
             {
                 editor.Fill("txtName", "PollInterval", "txtValue", "00:05:00");

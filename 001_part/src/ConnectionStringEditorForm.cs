@@ -198,7 +198,7 @@ public sealed class ConnectionStringEditorForm : Form
 		LoadAppSettings(configuration);
 
 		// Encrypt the connection strings if they are not yet protected
-		ProtectConnectionStrings(configuration);
+		ProtectConnectionStrings(OpenExeConfiguration(currentConfigPath));
 
 		// Set config file text value
 		savedServerXml = serverXml;
@@ -918,7 +918,8 @@ public sealed class ConnectionStringEditorForm : Form
 		return copy;
 	}
 
-	// Populates the UI from the application settings of the config file.
+	// Populates the UI from the saved EXEConfiguration parameters, then from the application
+	// settings of the config file that are not among them.
 	private void LoadAppSettings(Configuration configuration)
 	{
 		// Get the AppSettings section.
@@ -928,11 +929,12 @@ public sealed class ConnectionStringEditorForm : Form
 			return;
 
 		this.currentOperationsGrid.Rows.Clear();
-
+		LoadXmlSettings(LoadXmlDocument(currentXml));
 
 		foreach (KeyValueConfigurationElement setting in appSettings.Settings)
 		{
-			this.AddRow(currentOperationsGrid, new KeyValuePair<string, string>(setting.Key, setting.Value));
+			if (!currentOperationsGrid.Rows.Cast<DataGridViewRow>().Any(row => row.Cells[0].Value.ToString().Equals(setting.Key, StringComparison.OrdinalIgnoreCase)))
+				this.AddRow(currentOperationsGrid, new KeyValuePair<string, string>(setting.Key, setting.Value));
 		}
 
 		AddMissingOperationParameters();
@@ -1011,12 +1013,14 @@ public sealed class ConnectionStringEditorForm : Form
 	}
 
 	/// <summary>
-	/// The file is rewritten only when the section is still unprotected.
+	/// The file is rewritten only when the section is still unprotected. The connection string is
+	/// set again so that the section counts as changed and is written.
 	/// </summary>
 	private void ProtectConnectionStrings(Configuration configuration)
 	{
 		if (configuration.GetSection("connectionStrings") is ConnectionStringsSection section && section.SectionInformation.IsProtected == false)
 		{
+			section.ConnectionStrings[connectionName].ConnectionString = section.ConnectionStrings[connectionName].ConnectionString;
 			section.SectionInformation.ProtectSection("DataProtectionConfigurationProvider");
 			configuration.Save();
 		}
@@ -1742,12 +1746,13 @@ public sealed class ConnectionStringEditorForm : Form
 	}
 
 	/// <summary>
-	/// Unlike OnSaveClick, this saves without loading the sync tab, copying currentXml or asking
-	/// about mismatches.
+	/// Unlike OnSaveClick, this saves without asking about mismatches.
 	/// </summary>
 	private void OnMenuSaveClick(object sender, EventArgs e)
 	{
 		this.Cursor = Cursors.WaitCursor;
+		EnsureSyncTabLoaded();
+		StoreCurrentXml();
 
 		var serverSaved = this.SaveServerConfig();
 		var syncSaved = this.SaveSyncConfig();

@@ -23,6 +23,6 @@ public static class Program
 		if (string.IsNullOrEmpty(configFile) || !File.Exists(configFile))
 			return string.Empty;
 		XElement element = XDocument.Load(configFile).Root.Element("EXEConfiguration");
-		return element == null ? "<EXEConfiguration />" : element.ToString();
+		return element == null ? "<EXEConfiguration />" : element.ToString(SaveOptions.DisableFormatting);
 	}
 }
