@@ -10,7 +10,8 @@ namespace ASP
     /// <summary>
     /// The application class of the precompiled site (bin/App_global.asax.compiled names it).
     /// Its start sets the Application values and fills the cache that the pages read; each request
-    /// reads the schema version and the scanning server flagged as updating afresh.
+    /// for the upgrade page reads the schema version and the scanning server flagged as updating
+    /// afresh.
     /// </summary>
     public class global_asax : HttpApplication
     {
@@ -29,8 +30,10 @@ namespace ASP
             CacheController.AddToCache(CacheItem.News_lock, new object());
         }
 
-        protected void Application_BeginRequest(object sender, EventArgs e)
+        protected void Application_PreRequestHandlerExecute(object sender, EventArgs e)
         {
+            if (!(Context.Handler is UpgradeInProgress))
+                return;
             Application["CurrentSchema"] = General.GetSchemaVersion();
             Application["ServerCurrentlyUpdating"] = (DB.ExecuteScalar("SELECT TOP 1 Servername FROM tsysASServers WHERE Updating = 1") ?? "").ToString();
         }
