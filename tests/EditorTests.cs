@@ -95,6 +95,17 @@ namespace Tests
         {
             using (var editor = new Desktop())
             {
+                // A parameter saved both as an application setting and in EXEConfiguration.
+                var file = XDocument.Load(editor.ServerFile);
+                file.Root.Element("appSettings").Add(new XElement("add", new XAttribute("key", "RetentionDays"), new XAttribute("value", "14")));
+                file.Root.Element("EXEConfiguration").Add(new XElement("add", new XAttribute("name", "RetentionDays"), new XAttribute("value", "14")));
+                file.Save(editor.ServerFile);
+                editor.Form.Dispose();
+                editor.Open();
+                editor.Select("dvMonitoringOperations", "RetentionDays");
+                editor.Answer(DialogResult.Yes);
+                editor.Click("OnRemoveOperationClick");
+
                 editor.Fill("cbName", "Max Buffer Size", "txtValue", "2048");
                 editor.Click("OnAddProviderClick");
                 editor.Fill("txtName", "PollInterval", "txtValue", "00:05:00");
@@ -119,6 +130,7 @@ namespace Tests
                 Assert.Equal("00:05:00", rows["PollInterval"]);
                 Assert.Equal("00:10:00", rows["CacheLifetime"]);
                 Assert.Equal("POINT_DEVICES_SELECT", rows["MonitoringEngineInitializationString"]);
+                Assert.False(rows.ContainsKey("RetentionDays"));
             }
         }
 

@@ -918,8 +918,8 @@ public sealed class ConnectionStringEditorForm : Form
 		return copy;
 	}
 
-	// Populates the UI from the saved EXEConfiguration parameters, then from the application
-	// settings of the config file that are not among them.
+	// Populates the UI from the saved EXEConfiguration parameters, or from the application
+	// settings of the config file when none were saved.
 	private void LoadAppSettings(Configuration configuration)
 	{
 		// Get the AppSettings section.
@@ -931,11 +931,11 @@ public sealed class ConnectionStringEditorForm : Form
 		this.currentOperationsGrid.Rows.Clear();
 		LoadXmlSettings(LoadXmlDocument(currentXml));
 
-		foreach (KeyValueConfigurationElement setting in appSettings.Settings)
-		{
-			if (!currentOperationsGrid.Rows.Cast<DataGridViewRow>().Any(row => row.Cells[0].Value.ToString().Equals(setting.Key, StringComparison.OrdinalIgnoreCase)))
+		if (currentOperationsGrid.Rows.Count == 0)
+			foreach (KeyValueConfigurationElement setting in appSettings.Settings)
+			{
 				this.AddRow(currentOperationsGrid, new KeyValuePair<string, string>(setting.Key, setting.Value));
-		}
+			}
 
 		AddMissingOperationParameters();
 	}
