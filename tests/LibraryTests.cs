@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
+using System.Web;
 using System.Web.Script.Serialization;
 using GARTATRO;
 using GARTATRO.Controllers;
@@ -31,8 +34,27 @@ namespace Tests
             clone.Names[Language.Dutch] = "changed";
             Assert.Equal("Apparatuur", KBCategoryController.GetCachedKbCategory(1).Names[Language.Dutch]);
 
-            Assert.DoesNotContain(2, KBCategoryController.DeleteKBCategory(2).Keys);
+            WaitsForTheLock(CacheItem.KBCategories_lock, () => KBCategoryController.DeleteKBCategory(2));
             Assert.Null(KBCategoryController.GetCachedKbCategory(2));
+            WaitsForTheLock(CacheItem.KBCategories_lock, () => KBCategoryController.UpdateKBCategory(2));
+
+            // With nothing cached, a delete removes nothing and an update fills the cache afresh.
+            HttpRuntime.Cache.Remove(CacheItem.KBCategory.ToString());
+            Assert.Empty(KBCategoryController.DeleteKBCategory(1));
+            KBCategoryController.UpdateKBCategory(1);
+            Assert.Equal(new[] { 1, 2 }, KBCategoryController.GetCachedKbCategories().Keys.OrderBy(id => id));
+        }
+
+        /// <summary>A change of the cache, run while the lock is held elsewhere, waits for it.</summary>
+        private static void WaitsForTheLock(CacheItem lockItem, Action change)
+        {
+            Task task;
+            lock (CacheController.GetFromCache(lockItem))
+            {
+                task = Task.Run(change);
+                Assert.False(task.Wait(1000));
+            }
+            Assert.True(task.Wait(10000));
         }
 
         [Fact]
@@ -46,8 +68,14 @@ namespace Tests
             Assert.False(news.Texts.ContainsKey(Language.Dutch));
             Assert.True(news.Enabled);
             Assert.NotSame(news, NewsController.GetClonedCachedNews()[2]);
-            NewsController.DeleteNews(2);
+            WaitsForTheLock(CacheItem.News_lock, () => NewsController.DeleteNews(2));
             Assert.Null(NewsController.GetCachedNewsItem(2));
+            WaitsForTheLock(CacheItem.News_lock, () => NewsController.UpdateNews(2));
+
+            HttpRuntime.Cache.Remove(CacheItem.News.ToString());
+            Assert.Empty(NewsController.DeleteNews(2));
+            NewsController.UpdateNews(2);
+            Assert.Equal(new[] { 1, 2 }, NewsController.GetCachedNews().Keys.OrderBy(id => id));
         }
 
         [Fact]
@@ -75,6 +103,11 @@ namespace Tests
             Assert.Equal("red", fields["Value"]);
             var back = (Pair)converter.Deserialize(fields, typeof(Pair), serializer);
             Assert.Equal("colour", back.Key);
+
+            // Registered, it serves the serializer's string-to-object dictionaries.
+            serializer.RegisterConverters(new[] { converter });
+            Assert.Equal("{\"colour\":\"red\"}", serializer.Serialize(new Dictionary<string, object> { { "colour", "red" } }));
+            Assert.Equal("red", serializer.Deserialize<Dictionary<string, object>>("{\"colour\":\"red\"}")["colour"]);
         }
 
         public class Pair

@@ -59,7 +59,7 @@ namespace GARTATRO
         {
             private readonly UInt32 start;
             private readonly UInt32 end;
-            private UInt32 next;
+            private UInt64 next;
             private UInt32 remainder;
 
             public ip_enumerator(UInt32 start, UInt32 end)
@@ -79,7 +79,7 @@ namespace GARTATRO
                 do
                 {
                     next++;
-                    remainder = next & 255;
+                    remainder = (UInt32)(next & 255);
                 } while (remainder == 0 || remainder == 255);
 
                 return next <= end;
@@ -87,12 +87,12 @@ namespace GARTATRO
 
             public void Reset()
             {
-                next = start - 1;
+                next = (UInt64)start - 1;
             }
 
             public string Current
             {
-                get { return IPAddressExtensions.ToIp(next); }
+                get { return IPAddressExtensions.ToIp((UInt32)next); }
             }
 
             object System.Collections.IEnumerator.Current

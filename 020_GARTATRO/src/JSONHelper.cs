@@ -16,7 +16,7 @@ namespace GARTATRO
 		public static string EscapeValue(string input)
 		{
 
-			return input.Replace("\\", "\\\\").Replace("\"", "\\\"");
+			return HttpUtility.JavaScriptStringEncode(input);
 		}
 	}
 

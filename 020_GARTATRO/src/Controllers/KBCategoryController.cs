@@ -202,6 +202,16 @@ namespace GARTATRO.Controllers
         public static Dictionary<int, KBCategory> UpdateKBCategory(int id)
         {
             var categories = (Dictionary<int, KBCategory>)CacheController.GetFromCache(CacheItem.KBCategory);
+            // When nothing is cached (expired or never filled), the cache is filled afresh from the
+            // database, this category included.
+            if (categories == null)
+            {
+                categories = GetKBCategoriesFromQuery();
+                if (CacheController.GetFromCache(CacheItem.KBCategories_lock) == null)
+                    CacheController.AddToCache(CacheItem.KBCategories_lock, new object());
+                CacheController.AddToCache(CacheItem.KBCategory, categories);
+                return categories;
+            }
 
             // This call passes no true flag, unlike the other queries in this class.
             var kbCategoriesQuery = DB.ExecuteDataset(@"SELECT htblknowledgebasecategories.categoryid, htblknowledgebasecategories.sortorder, htblknowledgebasecategories.color, COUNT(htblknowledgebase.kbid) AS amount, htblknowledgebasecategories.name,
@@ -220,9 +230,12 @@ namespace GARTATRO.Controllers
                                                                        DB.NewDBParameter("@p1", id));
 
                 var catLangs = GetWizardCategoriesLangList(id);
-                // The indexer both adds and replaces entries. It throws if nothing is cached,
-                // because categories is then null.
-                categories[id] = GetCategoryFromQuery(kbCategoriesQuery.Rows[0], catLangs);
+                // The indexer both adds and replaces entries. The lock keeps the change from
+                // racing with a clone or another change of the cached dictionary.
+                lock (CacheController.GetFromCache(CacheItem.KBCategories_lock))
+                {
+                    categories[id] = GetCategoryFromQuery(kbCategoriesQuery.Rows[0], catLangs);
+                }
             }
             return categories;
         }
@@ -235,11 +248,16 @@ namespace GARTATRO.Controllers
         public static Dictionary<int, KBCategory> DeleteKBCategory(int id)
         {
             var categories = (Dictionary<int, KBCategory>)CacheController.GetFromCache(CacheItem.KBCategory);
-            // The cached dictionary is changed in place without taking the lock. If nothing is
-            // cached, ContainsKey throws on null.
-            if (categories.ContainsKey(id))
+            // When nothing is cached there is nothing to remove.
+            if (categories == null)
+                return new Dictionary<int, KBCategory>();
+            // The cached dictionary is changed in place under the lock.
+            lock (CacheController.GetFromCache(CacheItem.KBCategories_lock))
             {
-                categories.Remove(id);
+                if (categories.ContainsKey(id))
+                {
+                    categories.Remove(id);
+                }
             }
             return categories;
         }

@@ -155,6 +155,16 @@ namespace GARTATRO.Controllers
         public static Dictionary<int, News> UpdateNews(int id)
         {
             var news = (Dictionary<int, News>)CacheController.GetFromCache(CacheItem.News);
+            // When nothing is cached (expired or never filled), the cache is filled afresh from the
+            // database, this news item included.
+            if (news == null)
+            {
+                news = GetNewsFromQuery();
+                if (CacheController.GetFromCache(CacheItem.News_lock) == null)
+                    CacheController.AddToCache(CacheItem.News_lock, new object());
+                CacheController.AddToCache(CacheItem.News, news);
+                return news;
+            }
 
             var newsQuery = DB.ExecuteDataset(@"SELECT htblnews.newsid, htblnews.type, htblnews.text, htblnews.enabled, htblnews.description
                                                 FROM htblnews WHERE newsid = @p1",
@@ -167,14 +177,17 @@ namespace GARTATRO.Controllers
                 var newsLangs = GetWizardNewsLangList(id);
 
                 // Unlike UpdateKBCategory, this branches explicitly, but the result is the same as
-                // indexer assignment. It throws if nothing is cached.
-                if (news.ContainsKey(id))
+                // indexer assignment. The lock keeps the change from racing with a clone.
+                lock (CacheController.GetFromCache(CacheItem.News_lock))
                 {
-                    news[id] = GetNewsFromQuery(newsQuery.Rows[0], newsLangs);
-                }
-                else
-                {
-                    news.Add(id, GetNewsFromQuery(newsQuery.Rows[0], newsLangs));
+                    if (news.ContainsKey(id))
+                    {
+                        news[id] = GetNewsFromQuery(newsQuery.Rows[0], newsLangs);
+                    }
+                    else
+                    {
+                        news.Add(id, GetNewsFromQuery(newsQuery.Rows[0], newsLangs));
+                    }
                 }
             }
 
@@ -189,11 +202,16 @@ namespace GARTATRO.Controllers
         public static Dictionary<int, News> DeleteNews(int id)
         {
             var news = (Dictionary<int, News>)CacheController.GetFromCache(CacheItem.News);
-            // The cached dictionary is changed in place without the News_lock. It throws if
-            // nothing is cached.
-            if (news.ContainsKey(id))
+            // When nothing is cached there is nothing to remove.
+            if (news == null)
+                return new Dictionary<int, News>();
+            // The cached dictionary is changed in place under the News_lock.
+            lock (CacheController.GetFromCache(CacheItem.News_lock))
             {
-                news.Remove(id);
+                if (news.ContainsKey(id))
+                {
+                    news.Remove(id);
+                }
             }
             return news;
         }
