@@ -147,6 +147,30 @@ namespace Tests
         }
 
         [Fact]
+        public void EachFileIsSavedWithItsOwnProvider()
+        {
+            using (var editor = new Desktop())
+            {
+                // A SQL Server synchronization database that can't be reached, beside the SQL
+                // Compact server file: the sync save fails its connection test and the message
+                // names only the server file.
+                File.WriteAllText(editor.SyncFile, File.ReadAllText(editor.SyncFile).Replace("Data Source=sync.sdf", "Data Source=127.0.0.1,1;Initial Catalog=Sync;Connect Timeout=1").Replace("System.Data.SqlServerCe.4.0", "System.Data.SqlClient"));
+                File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "services.state"), "LineOfSightMonitoring Running\n");
+                editor.Form.Dispose();
+                editor.Open();
+                for (int i = 0; i < 6; i++) editor.Answer(DialogResult.Yes);
+                editor.Click("OnSaveClick");
+                Assert.Contains("Services.exe.config has been updated in @LOCALAPPDATA\\quavaTo.com.", editor.Messages);
+                Assert.Equal("System.Data.SqlClient", XDocument.Load(editor.SyncFile).Root.Element("connectionStrings").Element("add").Attribute("providerName").Value);
+
+                editor.Messages.Clear();
+                for (int i = 0; i < 6; i++) editor.Answer(DialogResult.Yes);
+                editor.Click("OnSaveRestartClick");
+                Assert.Contains(editor.Messages, message => message.StartsWith("Services.exe.config has been updated in @LOCALAPPDATA\\quavaTo.com.\n"));
+            }
+        }
+
+        [Fact]
         public void SaveAndRestartRestartsTheMonitoringService()
         {
             string services = AppDomain.CurrentDomain.BaseDirectory;

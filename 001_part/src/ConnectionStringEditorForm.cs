@@ -609,7 +609,7 @@ public sealed class ConnectionStringEditorForm : Form
 		AddMissingOperationParameters();
 
 		// Check for Server flag and that UI had been validated
-		if (hasServer && SaveConnectionString(serverConfigPath, dvMonitoringProvider, isSqlClient, serverUserId))
+		if (hasServer && SaveConnectionString(serverConfigPath, dvMonitoringProvider, serverIsSqlClient, serverUserId))
 		{
 			WriteXmlConfiguration(serverConfigPath, serverXml);
 			savedServerXml = serverXml;
@@ -628,7 +628,7 @@ public sealed class ConnectionStringEditorForm : Form
 		AddMissingOperationParameters();
 
 		// Check for Sync flag and that UI had been validated
-		if (hasSync && SaveConnectionString(syncConfigPath, dvSyncProvider, isSqlClient, syncUserId))
+		if (hasSync && SaveConnectionString(syncConfigPath, dvSyncProvider, syncIsSqlClient, syncUserId))
 		{
 			WriteXmlConfiguration(syncConfigPath, syncXml);
 			savedSyncXml = syncXml;
@@ -828,11 +828,15 @@ public sealed class ConnectionStringEditorForm : Form
 
 		try
 		{
-			connection = new SqlConnection(connectionString);
-			connection.Open();
-			command = connection.CreateCommand();
-			command.CommandText = "SELECT TOP(1) Signal FROM Runtime";
-			command.ExecuteNonQuery();
+			using (connection = new SqlConnection(connectionString))
+			{
+				connection.Open();
+				using (command = connection.CreateCommand())
+				{
+					command.CommandText = "SELECT TOP(1) Signal FROM Runtime";
+					command.ExecuteNonQuery();
+				}
+			}
 		}
 		catch (Exception ex)
 		{
@@ -1033,8 +1037,8 @@ public sealed class ConnectionStringEditorForm : Form
 
 		var storedServerConnection = tcParameters.TabPages.ContainsKey("tabMonitoring") ? OpenExeConfiguration(serverConfigPath).ConnectionStrings.ConnectionStrings[connectionName].ConnectionString : string.Empty;
 		var storedSyncConnection = tcParameters.TabPages.ContainsKey("tabSynchronization") ? OpenExeConfiguration(syncConfigPath).ConnectionStrings.ConnectionStrings[connectionName].ConnectionString : string.Empty;
-		serverConnection = tcParameters.TabPages.ContainsKey("tabMonitoring") ? isSqlClient.Value ? BuildSqlConnectionString(dvMonitoringProvider, serverUserId) : BuildSqlCeConnectionString(dvMonitoringProvider) : string.Empty;
-		syncConnection = tcParameters.TabPages.ContainsKey("tabSynchronization") ? isSqlClient.Value ? BuildSqlConnectionString(dvSyncProvider, syncUserId) : BuildSqlCeConnectionString(dvSyncProvider) : string.Empty;
+		serverConnection = tcParameters.TabPages.ContainsKey("tabMonitoring") ? serverIsSqlClient.Value ? BuildSqlConnectionString(dvMonitoringProvider, serverUserId) : BuildSqlCeConnectionString(dvMonitoringProvider) : string.Empty;
+		syncConnection = tcParameters.TabPages.ContainsKey("tabSynchronization") ? syncIsSqlClient == true ? BuildSqlConnectionString(dvSyncProvider, syncUserId) : BuildSqlCeConnectionString(dvSyncProvider) : string.Empty;
 
 		switch (tcParameters.SelectedTab.Text.ToLower())
 		{
