@@ -75,6 +75,9 @@ namespace Tests
             Assert.Contains("html(\"Assets without a domain\")", body);
             Assert.Contains("det=web50repnodomain&top=10", body);
             Assert.Contains("css(\"height\", 300)", body);
+            // The report request's sort is declared, and the column names go to this widget's own head.
+            Assert.Contains("var sort = \"\";", body);
+            Assert.Contains("<thead id=\"reptablehead11\">", body);
         }
 
         [Fact]

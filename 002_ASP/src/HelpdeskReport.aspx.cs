@@ -165,6 +165,12 @@ public partial class Widgets_HelpdeskReport : GARTATRO.Widget
                     "          });\n" +
 
                   "        $('#fixedhead" + TabControlID + " tr:first-child th').off(\"click\");\n\n\n" +
+                    "        //sort: the header column marked by the click handler, counted from 1\n" +
+                    "        var sort = \"\";\n" +
+                    "        $(\"#fixedhead" + TabControlID + " thead tr:first th\").each(function (key) {\n" +
+                    "            if ($(this).hasClass(\"sorting_asc\")) sort = \"&sort=\" + (key + 1) + \"&order=asc\";\n" +
+                    "            if ($(this).hasClass(\"sorting_desc\")) sort = \"&sort=\" + (key + 1) + \"&order=desc\";\n" +
+                    "          });\n" +
 
                     "        var url = \"" + GARTATRO.General.PathPrefix() + "ReportJson.aspx?hd=1&det=" + HttpUtility.HtmlEncode(report.SelectedValue) + "&top=" + HttpUtility.HtmlEncode(top) +"&HDReportWidget=true&page=1\" + sort;\n"+
                     "        $.post(url, search,function(ret) {\n" +
@@ -218,7 +224,7 @@ public partial class Widgets_HelpdeskReport : GARTATRO.Widget
 			          "        \n" +
                       "         background: url(\"" + GARTATRO.General.PathPrefix() + "images/sort_asc.png\") no-repeat scroll right center transparent;\n" +
                       "    }\n" +
-                      "        #fixedhead" + TabControlID + ",#reptablehead {\n" +
+                      "        #fixedhead" + TabControlID + ",#reptablehead" + TabControlID + " {\n" +
 					  "            table-layout: fixed;\n" +
                       "            cursor: pointer;                   \n" +
 					  "            background: url(" + GARTATRO.General.PathPrefix() + "images/hires.png) repeat-x left;\n" +
@@ -309,7 +315,7 @@ public partial class Widgets_HelpdeskReport : GARTATRO.Widget
 			  "    \n" +
 			  "    <div id=\"reptablewrapper"+TabControlID+"\" >\n" +
 			  "<table id=\"reptable"+TabControlID+"\" class=\"reporttable empty\"  cellpadding=\"0\" cellspacing=\"0\" >\n" +
-			  "    <thead id=\"reptablehead\"></thead>\n" +
+			  "    <thead id=\"reptablehead" + TabControlID + "\"></thead>\n" +
 			  "   <tbody></tbody>\n" +
 			  "   </table></div>\n\n" +
 				"    </div>\n");
