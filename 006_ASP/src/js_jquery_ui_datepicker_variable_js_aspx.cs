@@ -1042,10 +1042,10 @@ namespace ASP {
                         4318,
                         58,
                         false});
-            // This value is taken from the signed-in user, not from the translation table. It is
-            // HTML-encoded on the server instead of JavaScript-encoded, and it lands inside a
-            // single-quoted JavaScript string.
-            __w.Write(System.Web.HttpUtility.HtmlEncode(GARTATRO.User.Current().JDateFormat));
+            // This value is taken from the signed-in user, not from the translation table. Like
+            // the translated texts, it is JavaScript-encoded, as it lands inside a single-quoted
+            // JavaScript string that the script itself HTML-encodes.
+            __w.Write(System.Web.HttpUtility.JavaScriptStringEncode(GARTATRO.User.Current().JDateFormat));
             __PageInspector_EndRenderTracing(new object[] {
                         __w});
             __PageInspector_BeginRenderTracing(new object[] {
