@@ -86,9 +86,8 @@ namespace ASP
             // elsewhere.
             if (!string.IsNullOrEmpty(Request["q"])) {
                 Response.@ContentType = "text/xml";
-                // Request values arrive already decoded. This decodes once more, so for example
-                // "+" becomes a space and "%41" becomes "A" before lookup.
-                Response.@Write(global::GARTATRO.General.@GetXML(Server.@UrlDecode(Request["q"])));
+                // Request values arrive already decoded, so the text is looked up as typed.
+                Response.@Write(global::GARTATRO.General.@GetXML(Request["q"]));
             }
             this.@__PageInspector_EndRenderTracing(new object[] { @__w });
         }
