@@ -139,10 +139,16 @@ namespace Tests
         {
             using (var editor = new Desktop())
             {
+                // With both tabs loaded, the operation added on the open tab is still saved.
+                editor.Field<TabControl>("tcParameters").SelectedIndex = 1;
+                editor.Field<TabControl>("tcParameters").SelectedIndex = 0;
+                editor.Fill("txtName", "PollInterval", "txtValue", "00:05:00");
+                editor.Click("OnAddOperationClick");
                 editor.Answer(DialogResult.OK);
                 editor.Click("OnMenuSaveClick");
                 Assert.Contains("Both configuration files were successfully updated in @LOCALAPPDATA\\quavaTo.com.", editor.Messages);
                 Assert.Equal("Data Source=sync.sdf", ConnectionString(editor.SyncFile));
+                Assert.Contains("name=\"PollInterval\" value=\"00:05:00\"", XDocument.Load(editor.ServerFile).Root.Element("EXEConfiguration").ToString());
             }
         }
 
