@@ -31,19 +31,19 @@ public sealed class NewEntryDialog : Form
 	}
 
 	/// <summary>The name entered.</summary>
-	public string ba()
+	public string EntryName()
 	{
 		return txtName.Text.Trim();
 	}
 
 	/// <summary>The value entered.</summary>
-	public string bb()
+	public string EntryValue()
 	{
 		return txtValue.Text;
 	}
 
 	/// <summary>Shows the parameter to edit.</summary>
-	public void ba(string name, string value, bool isDefault)
+	public void ShowEntry(string name, string value, bool isDefault)
 	{
 		txtName.Text = name;
 		txtName.ReadOnly = isDefault;

@@ -35,19 +35,19 @@ public sealed class PairEditorDialog : Form
 	}
 
 	/// <summary>The keyword chosen.</summary>
-	public string cf()
+	public string Keyword()
 	{
 		return cbName.Text.Trim();
 	}
 
 	/// <summary>The value entered for the keyword.</summary>
-	public string cf(string name)
+	public string KeywordValue(string name)
 	{
 		return txtValue.Text;
 	}
 
 	/// <summary>Shows the parameter to edit.</summary>
-	public void cf(string name, string value, bool isDefault)
+	public void ShowEntry(string name, string value, bool isDefault)
 	{
 		cbName.Text = name;
 		cbName.Enabled = !isDefault;

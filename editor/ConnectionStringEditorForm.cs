@@ -1086,7 +1086,7 @@ public sealed class ConnectionStringEditorForm : Form
 				result = dialog.ShowDialog(this);
 				if (result == DialogResult.OK)
 				{
-					string name = dialog.ba(), value = dialog.bb();
+					string name = dialog.EntryName(), value = dialog.EntryValue();
 					bool exists = false;
 
 					foreach (DataGridViewRow row in grid.Rows)
@@ -1149,8 +1149,8 @@ public sealed class ConnectionStringEditorForm : Form
 				result = dialog.ShowDialog(this);
 				if (result == DialogResult.OK)
 				{
-					var name = dialog.cf();
-					var value = dialog.cf(name);
+					var name = dialog.Keyword();
+					var value = dialog.KeywordValue(name);
 					bool exists = false;
 					int providerIndex = -1, userIdIndex = -1;
 
@@ -1225,7 +1225,7 @@ public sealed class ConnectionStringEditorForm : Form
 				}
 			}
 
-			dialog.ba(name, cells[1].Value.ToString(), isDefault);
+			dialog.ShowEntry(name, cells[1].Value.ToString(), isDefault);
 
 			DialogResult result;
 			do
@@ -1235,7 +1235,7 @@ public sealed class ConnectionStringEditorForm : Form
 				if (result == DialogResult.OK)
 				{
 					// Save when user clicks OK
-					string newName = dialog.ba(), newValue = dialog.bb();
+					string newName = dialog.EntryName(), newValue = dialog.EntryValue();
 					bool exists = false;
 
 					if (name.ToLower() != newName.ToLower())
@@ -1329,7 +1329,7 @@ public sealed class ConnectionStringEditorForm : Form
 				}
 			}
 
-			dialog.cf(name, cells[1].Value.ToString(), isDefault);
+			dialog.ShowEntry(name, cells[1].Value.ToString(), isDefault);
 
 			DialogResult result;
 			do
@@ -1339,7 +1339,7 @@ public sealed class ConnectionStringEditorForm : Form
 				if (result == DialogResult.OK)
 				{
 					// Save when user clicks OK
-					string newName = dialog.cf(), newValue = dialog.cf(newName);
+					string newName = dialog.Keyword(), newValue = dialog.KeywordValue(newName);
 					bool exists = false;
 
 					int providerIndex = -1, userIdIndex = -1;
@@ -1367,12 +1367,10 @@ public sealed class ConnectionStringEditorForm : Form
 
 						if (newName.ToLower().Equals("user id"))
 						{
-							string key = newValue;
-
 							if (tcParameters.SelectedTab.Text.ToLower().Equals("monitoring"))
-								serverUserId = key;
+								serverUserId = newValue;
 							else if (tcParameters.SelectedTab.Text.ToLower().Equals("synchronization"))
-								syncUserId = key;
+								syncUserId = newValue;
 
 							cells[1].Value = "TruePassword";
 						}
@@ -1432,7 +1430,7 @@ public sealed class ConnectionStringEditorForm : Form
 			var timeout = TimeSpan.FromMilliseconds(60000);
 
 
-			if (service.Status.ToString().Equals("Running"))
+			if (service.Status == ServiceControllerStatus.Running)
 			{
 				service.Stop();
 			}
@@ -1440,7 +1438,7 @@ public sealed class ConnectionStringEditorForm : Form
 			service.WaitForStatus(ServiceControllerStatus.Stopped, timeout);
 			System.Threading.Thread.Sleep(1000);
 
-			if (service.Status.ToString().Equals("Stopped"))
+			if (service.Status == ServiceControllerStatus.Stopped)
 			{
 				service.Start();
 			}
@@ -1471,12 +1469,12 @@ public sealed class ConnectionStringEditorForm : Form
 
 		if (entry.Key.ToLower().Trim() == "user id")
 		{
-			string key = entry.Value.ToString();
+			string userId = entry.Value.ToString();
 
 			if (tcParameters.SelectedTab.Text.ToLower().Equals("monitoring"))
-				serverUserId = key;
+				serverUserId = userId;
 			else if (tcParameters.SelectedTab.Text.ToLower().Equals("synchronization"))
-				syncUserId = key;
+				syncUserId = userId;
 
 			row.Cells[grid.Columns[1].Name].Value = "TruePassword";
 			return;
@@ -1497,12 +1495,10 @@ public sealed class ConnectionStringEditorForm : Form
 
 		if (entry.Key.ToLower().Trim() == "user id")
 		{
-			var key = entry.Value;
-
 			if (tcParameters.SelectedTab.Text.ToLower().Equals("monitoring"))
-				serverUserId = key;
+				serverUserId = entry.Value;
 			else if (tcParameters.SelectedTab.Text.ToLower().Equals("synchronization"))
-				syncUserId = key;
+				syncUserId = entry.Value;
 
 			row.Cells[grid.Columns[1].Name].Value = "TruePassword";
 			return;
@@ -1599,8 +1595,7 @@ public sealed class ConnectionStringEditorForm : Form
 			ExeConfigFilename = path
 		};
 
-		Configuration configuration = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
-		return configuration;
+		return ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
 	}
 
 	private string FormatXml(string xml)
@@ -1608,9 +1603,7 @@ public sealed class ConnectionStringEditorForm : Form
 		try
 		{
 			var document = XDocument.Parse(xml);
-			var formatted = (document.Declaration != null ? document.Declaration + "\n" : string.Empty) + document;
-
-			return formatted;
+			return (document.Declaration != null ? document.Declaration + "\n" : string.Empty) + document;
 		}
 		catch (Exception)
 		{
@@ -2031,8 +2024,7 @@ public sealed class ConnectionStringEditorForm : Form
 		{
 			if (!row.Cells[0].Value.ToString().ToLower().Equals("user id"))
 			{
-				var previous = text;
-				text = previous + "\t<add name=\"" + row.Cells[0].Value + "\" value=\"" + row.Cells[1].Value + "\" />\n";
+				text += "\t<add name=\"" + row.Cells[0].Value + "\" value=\"" + row.Cells[1].Value + "\" />\n";
 			}
 		}
 
@@ -2050,8 +2042,8 @@ public sealed class ConnectionStringEditorForm : Form
 	}
 
 	/// <summary>
-	/// Several control Name values differ from their fields. OnFormClosing looks tabs up by the
-	/// Names "tabMonitoring" and "tabSynchronization", so those two must stay.
+	/// Each control's Name is its field's name. OnFormClosing looks tabs up by the Names
+	/// "tabMonitoring" and "tabSynchronization".
 	/// </summary>
 	private void InitializeComponent()
 	{
@@ -2125,7 +2117,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnExport.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 		this.btnExport.Location = new Point(530, 500);
-		this.btnExport.Name = "btnSave";
+		this.btnExport.Name = "btnExport";
 		this.btnExport.Size = new Size(75, 27);
 		this.btnExport.TabIndex = 32;
 		this.btnExport.Text = "Export";
@@ -2135,7 +2127,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnSave.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 		this.btnSave.Location = new Point(286, 500);
-		this.btnSave.Name = "btnFileSave";
+		this.btnSave.Name = "btnSave";
 		this.btnSave.Size = new Size(57, 27);
 		this.btnSave.TabIndex = 20;
 		this.btnSave.Text = "&Save";
@@ -2161,7 +2153,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnSaveRestart.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 		this.btnSaveRestart.Location = new Point(349, 500);
-		this.btnSaveRestart.Name = "btnSaveGroup";
+		this.btnSaveRestart.Name = "btnSaveRestart";
 		this.btnSaveRestart.Size = new Size(176, 27);
 		this.btnSaveRestart.TabIndex = 31;
 		this.btnSaveRestart.Text = "Save + &Restart Services";
@@ -2186,7 +2178,7 @@ public sealed class ConnectionStringEditorForm : Form
 		this.gbSyncProvider.Controls.Add(this.btnSyncProviderAdd);
 		this.gbSyncProvider.Controls.Add(this.dvSyncProvider);
 		this.gbSyncProvider.Location = new Point(0, 6);
-		this.gbSyncProvider.Name = "gbServerConfiguration";
+		this.gbSyncProvider.Name = "gbSyncProvider";
 		this.gbSyncProvider.RightToLeft = RightToLeft.No;
 		this.gbSyncProvider.Size = new Size(600, 210);
 		this.gbSyncProvider.TabIndex = 13;
@@ -2196,7 +2188,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnSyncProviderEdit.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.btnSyncProviderEdit.Location = new Point(519, 39);
-		this.btnSyncProviderEdit.Name = "btnAdd";
+		this.btnSyncProviderEdit.Name = "btnSyncProviderEdit";
 		this.btnSyncProviderEdit.Size = new Size(75, 23);
 		this.btnSyncProviderEdit.TabIndex = 24;
 		this.btnSyncProviderEdit.Text = "&Update";
@@ -2206,7 +2198,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnSyncProviderRemove.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.btnSyncProviderRemove.Location = new Point(519, 64);
-		this.btnSyncProviderRemove.Name = "btnRemove";
+		this.btnSyncProviderRemove.Name = "btnSyncProviderRemove";
 		this.btnSyncProviderRemove.Size = new Size(75, 23);
 		this.btnSyncProviderRemove.TabIndex = 22;
 		this.btnSyncProviderRemove.Text = "&Remove";
@@ -2216,7 +2208,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnSyncProviderAdd.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.btnSyncProviderAdd.Location = new Point(519, 14);
-		this.btnSyncProviderAdd.Name = "btnEdit";
+		this.btnSyncProviderAdd.Name = "btnSyncProviderAdd";
 		this.btnSyncProviderAdd.Size = new Size(75, 23);
 		this.btnSyncProviderAdd.TabIndex = 21;
 		this.btnSyncProviderAdd.Text = "&Edit";
@@ -2240,7 +2232,7 @@ public sealed class ConnectionStringEditorForm : Form
 		this.dvSyncProvider.ImeMode = ImeMode.NoControl;
 		this.dvSyncProvider.Location = new Point(6, 17);
 		this.dvSyncProvider.MultiSelect = false;
-		this.dvSyncProvider.Name = "dvProvider";
+		this.dvSyncProvider.Name = "dvSyncProvider";
 		this.dvSyncProvider.RightToLeft = RightToLeft.No;
 		this.dvSyncProvider.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 		var syncProviderHeaderStyle = new DataGridViewCellStyle()
@@ -2263,14 +2255,14 @@ public sealed class ConnectionStringEditorForm : Form
 		// dvPropertyColumn
 		// --------------------------------------------------
 		this.colSyncProviderProperty.HeaderText = "Property";
-		this.colSyncProviderProperty.Name = "dvPropertyColumn";
+		this.colSyncProviderProperty.Name = "colSyncProviderProperty";
 		this.colSyncProviderProperty.ReadOnly = true;
 		this.colSyncProviderProperty.Resizable = DataGridViewTriState.True;
 		this.colSyncProviderProperty.Width = 5;
 		// dvValueColumn
 		// --------------------------------------------------
 		this.colSyncProviderValue.HeaderText = "Value";
-		this.colSyncProviderValue.Name = "dvValueColumn";
+		this.colSyncProviderValue.Name = "colSyncProviderValue";
 		this.colSyncProviderValue.ReadOnly = true;
 		this.colSyncProviderValue.Resizable = DataGridViewTriState.True;
 		this.colSyncProviderValue.Width = 5;
@@ -2283,7 +2275,7 @@ public sealed class ConnectionStringEditorForm : Form
 		this.gbSyncOperations.Controls.Add(this.btnSyncOperationEdit);
 		this.gbSyncOperations.Controls.Add(this.btnSyncOperationAdd);
 		this.gbSyncOperations.Location = new Point(2, 222);
-		this.gbSyncOperations.Name = "gbServerXmlConfiguration";
+		this.gbSyncOperations.Name = "gbSyncOperations";
 		this.gbSyncOperations.RightToLeft = RightToLeft.No;
 		this.gbSyncOperations.Size = new Size(600, 210);
 		this.gbSyncOperations.TabIndex = 14;
@@ -2293,7 +2285,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnClearSyncCache.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.btnClearSyncCache.Location = new Point(494, 181);
-		this.btnClearSyncCache.Name = "btnClearWorkingCache";
+		this.btnClearSyncCache.Name = "btnClearSyncCache";
 		this.btnClearSyncCache.Size = new Size(100, 23);
 		this.btnClearSyncCache.TabIndex = 29;
 		this.btnClearSyncCache.Text = "Clear Local Cache";
@@ -2316,7 +2308,7 @@ public sealed class ConnectionStringEditorForm : Form
 		this.dvSyncOperations.GridColor = SystemColors.ButtonHighlight;
 		this.dvSyncOperations.Location = new Point(6, 17);
 		this.dvSyncOperations.MultiSelect = false;
-		this.dvSyncOperations.Name = "dvOperations";
+		this.dvSyncOperations.Name = "dvSyncOperations";
 		this.dvSyncOperations.RightToLeft = RightToLeft.No;
 		this.dvSyncOperations.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 		var syncOperationsHeaderStyle = new DataGridViewCellStyle()
@@ -2339,14 +2331,14 @@ public sealed class ConnectionStringEditorForm : Form
 		// dvxPropertyColumn
 		// --------------------------------------------------
 		this.colSyncOperationProperty.HeaderText = "Property";
-		this.colSyncOperationProperty.Name = "dvxPropertyColumn";
+		this.colSyncOperationProperty.Name = "colSyncOperationProperty";
 		this.colSyncOperationProperty.ReadOnly = true;
 		this.colSyncOperationProperty.Resizable = DataGridViewTriState.True;
 		this.colSyncOperationProperty.Width = 5;
 		// dvxValueColumn
 		// --------------------------------------------------
 		this.colSyncOperationValue.HeaderText = "Value";
-		this.colSyncOperationValue.Name = "dvxValueColumn";
+		this.colSyncOperationValue.Name = "colSyncOperationValue";
 		this.colSyncOperationValue.ReadOnly = true;
 		this.colSyncOperationValue.Resizable = DataGridViewTriState.True;
 		this.colSyncOperationValue.Width = 5;
@@ -2354,7 +2346,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnSyncOperationRemove.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.btnSyncOperationRemove.Location = new Point(519, 64);
-		this.btnSyncOperationRemove.Name = "btnxAdd";
+		this.btnSyncOperationRemove.Name = "btnSyncOperationRemove";
 		this.btnSyncOperationRemove.Size = new Size(75, 23);
 		this.btnSyncOperationRemove.TabIndex = 26;
 		this.btnSyncOperationRemove.Text = "&Remove";
@@ -2364,7 +2356,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnSyncOperationEdit.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.btnSyncOperationEdit.Location = new Point(519, 39);
-		this.btnSyncOperationEdit.Name = "btnxUpdate";
+		this.btnSyncOperationEdit.Name = "btnSyncOperationEdit";
 		this.btnSyncOperationEdit.Size = new Size(75, 23);
 		this.btnSyncOperationEdit.TabIndex = 25;
 		this.btnSyncOperationEdit.Text = "&Update";
@@ -2374,7 +2366,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnSyncOperationAdd.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.btnSyncOperationAdd.Location = new Point(519, 14);
-		this.btnSyncOperationAdd.Name = "btnxEdit";
+		this.btnSyncOperationAdd.Name = "btnSyncOperationAdd";
 		this.btnSyncOperationAdd.Size = new Size(75, 23);
 		this.btnSyncOperationAdd.TabIndex = 24;
 		this.btnSyncOperationAdd.Text = "&Edit";
@@ -2399,7 +2391,7 @@ public sealed class ConnectionStringEditorForm : Form
 		this.gbMonitoringProvider.Controls.Add(this.btnMonitoringProviderAdd);
 		this.gbMonitoringProvider.Controls.Add(this.dvMonitoringProvider);
 		this.gbMonitoringProvider.Location = new Point(0, 6);
-		this.gbMonitoringProvider.Name = "gbxServerConfiguration";
+		this.gbMonitoringProvider.Name = "gbMonitoringProvider";
 		this.gbMonitoringProvider.RightToLeft = RightToLeft.No;
 		this.gbMonitoringProvider.Size = new Size(600, 210);
 		this.gbMonitoringProvider.TabIndex = 14;
@@ -2409,7 +2401,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnMonitoringProviderEdit.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.btnMonitoringProviderEdit.Location = new Point(519, 39);
-		this.btnMonitoringProviderEdit.Name = "btnxAdd";
+		this.btnMonitoringProviderEdit.Name = "btnMonitoringProviderEdit";
 		this.btnMonitoringProviderEdit.Size = new Size(75, 23);
 		this.btnMonitoringProviderEdit.TabIndex = 20;
 		this.btnMonitoringProviderEdit.Text = "&Update";
@@ -2419,7 +2411,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnMonitoringProviderRemove.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.btnMonitoringProviderRemove.Location = new Point(519, 64);
-		this.btnMonitoringProviderRemove.Name = "btnxRemove";
+		this.btnMonitoringProviderRemove.Name = "btnMonitoringProviderRemove";
 		this.btnMonitoringProviderRemove.Size = new Size(75, 23);
 		this.btnMonitoringProviderRemove.TabIndex = 17;
 		this.btnMonitoringProviderRemove.Text = "&Remove";
@@ -2429,7 +2421,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnMonitoringProviderAdd.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.btnMonitoringProviderAdd.Location = new Point(519, 14);
-		this.btnMonitoringProviderAdd.Name = "btnxEdit";
+		this.btnMonitoringProviderAdd.Name = "btnMonitoringProviderAdd";
 		this.btnMonitoringProviderAdd.Size = new Size(75, 23);
 		this.btnMonitoringProviderAdd.TabIndex = 15;
 		this.btnMonitoringProviderAdd.Text = "&Edit";
@@ -2453,7 +2445,7 @@ public sealed class ConnectionStringEditorForm : Form
 		this.dvMonitoringProvider.ImeMode = ImeMode.NoControl;
 		this.dvMonitoringProvider.Location = new Point(6, 17);
 		this.dvMonitoringProvider.MultiSelect = false;
-		this.dvMonitoringProvider.Name = "dvxProvider";
+		this.dvMonitoringProvider.Name = "dvMonitoringProvider";
 		this.dvMonitoringProvider.RightToLeft = RightToLeft.No;
 		this.dvMonitoringProvider.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 		var monitoringProviderHeaderStyle = new DataGridViewCellStyle()
@@ -2478,14 +2470,14 @@ public sealed class ConnectionStringEditorForm : Form
 		// dvxPropertyColumn
 		// --------------------------------------------------
 		this.colMonitoringProviderProperty.HeaderText = "Property";
-		this.colMonitoringProviderProperty.Name = "dvPropertyColumn";
+		this.colMonitoringProviderProperty.Name = "colMonitoringProviderProperty";
 		this.colMonitoringProviderProperty.ReadOnly = true;
 		this.colMonitoringProviderProperty.Resizable = DataGridViewTriState.True;
 		this.colMonitoringProviderProperty.Width = 5;
 		// dvxValueColumn
 		// --------------------------------------------------
 		this.colMonitoringProviderValue.HeaderText = "Value";
-		this.colMonitoringProviderValue.Name = "Value";
+		this.colMonitoringProviderValue.Name = "colMonitoringProviderValue";
 		this.colMonitoringProviderValue.ReadOnly = true;
 		this.colMonitoringProviderValue.Resizable = DataGridViewTriState.True;
 		this.colMonitoringProviderValue.Width = 5;
@@ -2498,7 +2490,7 @@ public sealed class ConnectionStringEditorForm : Form
 		this.gbMonitoringOperations.Controls.Add(this.btnMonitoringOperationEdit);
 		this.gbMonitoringOperations.Controls.Add(this.btnMonitoringOperationAdd);
 		this.gbMonitoringOperations.Location = new Point(2, 222);
-		this.gbMonitoringOperations.Name = "gbxxServerXmlConfiguration";
+		this.gbMonitoringOperations.Name = "gbMonitoringOperations";
 		this.gbMonitoringOperations.RightToLeft = RightToLeft.No;
 		this.gbMonitoringOperations.Size = new Size(600, 210);
 		this.gbMonitoringOperations.TabIndex = 13;
@@ -2508,7 +2500,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnClearMonitoringCache.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.btnClearMonitoringCache.Location = new Point(494, 181);
-		this.btnClearMonitoringCache.Name = "btnxxGenerateReport";
+		this.btnClearMonitoringCache.Name = "btnClearMonitoringCache";
 		this.btnClearMonitoringCache.Size = new Size(100, 23);
 		this.btnClearMonitoringCache.TabIndex = 20;
 		this.btnClearMonitoringCache.Text = "Clear Local Cache";
@@ -2531,7 +2523,7 @@ public sealed class ConnectionStringEditorForm : Form
 		this.dvMonitoringOperations.GridColor = SystemColors.ButtonHighlight;
 		this.dvMonitoringOperations.Location = new Point(6, 17);
 		this.dvMonitoringOperations.MultiSelect = false;
-		this.dvMonitoringOperations.Name = "dvxxOperations";
+		this.dvMonitoringOperations.Name = "dvMonitoringOperations";
 		this.dvMonitoringOperations.RightToLeft = RightToLeft.No;
 		this.dvMonitoringOperations.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
 		var monitoringOperationsHeaderStyle = new DataGridViewCellStyle()
@@ -2554,14 +2546,14 @@ public sealed class ConnectionStringEditorForm : Form
 		// dvxxPropertyColumn
 		// --------------------------------------------------
 		this.colMonitoringOperationProperty.HeaderText = "Property";
-		this.colMonitoringOperationProperty.Name = "dvxxPropertyColumn";
+		this.colMonitoringOperationProperty.Name = "colMonitoringOperationProperty";
 		this.colMonitoringOperationProperty.ReadOnly = true;
 		this.colMonitoringOperationProperty.Resizable = DataGridViewTriState.True;
 		this.colMonitoringOperationProperty.Width = 5;
 		// dvxxValueColumn
 		// --------------------------------------------------
 		this.colMonitoringOperationValue.HeaderText = "Value";
-		this.colMonitoringOperationValue.Name = "dvxxValueColumn";
+		this.colMonitoringOperationValue.Name = "colMonitoringOperationValue";
 		this.colMonitoringOperationValue.ReadOnly = true;
 		this.colMonitoringOperationValue.Resizable = DataGridViewTriState.True;
 		this.colMonitoringOperationValue.Width = 5;
@@ -2569,7 +2561,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnMonitoringOperationRemove.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.btnMonitoringOperationRemove.Location = new Point(519, 64);
-		this.btnMonitoringOperationRemove.Name = "btnxxAddOption";
+		this.btnMonitoringOperationRemove.Name = "btnMonitoringOperationRemove";
 		this.btnMonitoringOperationRemove.Size = new Size(75, 23);
 		this.btnMonitoringOperationRemove.TabIndex = 10;
 		this.btnMonitoringOperationRemove.Text = "&Remove";
@@ -2579,7 +2571,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnMonitoringOperationEdit.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.btnMonitoringOperationEdit.Location = new Point(519, 39);
-		this.btnMonitoringOperationEdit.Name = "btnxxRemoveOption";
+		this.btnMonitoringOperationEdit.Name = "btnMonitoringOperationEdit";
 		this.btnMonitoringOperationEdit.Size = new Size(75, 23);
 		this.btnMonitoringOperationEdit.TabIndex = 9;
 		this.btnMonitoringOperationEdit.Text = "&Update";
@@ -2589,7 +2581,7 @@ public sealed class ConnectionStringEditorForm : Form
 		// --------------------------------------------------
 		this.btnMonitoringOperationAdd.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.btnMonitoringOperationAdd.Location = new Point(519, 14);
-		this.btnMonitoringOperationAdd.Name = "btnxxEditOption";
+		this.btnMonitoringOperationAdd.Name = "btnMonitoringOperationAdd";
 		this.btnMonitoringOperationAdd.Size = new Size(75, 23);
 		this.btnMonitoringOperationAdd.TabIndex = 8;
 		this.btnMonitoringOperationAdd.Text = "&Edit";
@@ -2632,13 +2624,13 @@ public sealed class ConnectionStringEditorForm : Form
 		this.mSave.Click += new EventHandler(this.OnMenuSaveClick);
 		// mSave+Restart
 		// --------------------------------------------------
-		this.mSaveRestart.Name = "mSave+Restart";
+		this.mSaveRestart.Name = "mSaveRestart";
 		this.mSaveRestart.Size = new Size(238, 22);
 		this.mSaveRestart.Text = "Save + &Restart Services";
 		this.mSaveRestart.Click += new EventHandler(this.OnMenuSaveRestartClick);
 		// mExportConfig
 		// --------------------------------------------------
-		this.mExport.Name = "mExportConfig";
+		this.mExport.Name = "mExport";
 		this.mExport.Size = new Size(107, 22);
 		this.mExport.Text = "Export";
 		this.mExport.Click += new EventHandler(this.OnMenuExportClick);
@@ -2654,7 +2646,7 @@ public sealed class ConnectionStringEditorForm : Form
 		this.tmAdvanced.DropDownItems.AddRange(new ToolStripItem[] { this.mImportConfig });
 		this.tmAdvanced.Image = (Image)resources.GetObject("MenuTools.Image");
 		this.tmAdvanced.ImageTransparentColor = Color.Magenta;
-		this.tmAdvanced.Name = "tmTools";
+		this.tmAdvanced.Name = "tmAdvanced";
 		this.tmAdvanced.Size = new Size(73, 22);
 		this.tmAdvanced.Text = "Advanced";
 		// mImportConfig
@@ -2674,7 +2666,7 @@ public sealed class ConnectionStringEditorForm : Form
 		this.tmHelp.Text = "Help";
 		// mViewWebsite
 		// --------------------------------------------------
-		this.mViewManuals.Name = "mViewWebsite";
+		this.mViewManuals.Name = "mViewManuals";
 		this.mViewManuals.Size = new Size(180, 22);
 		this.mViewManuals.Text = "View Online Manuals";
 		this.mViewManuals.Click += new EventHandler(this.OnViewManualsClick);
@@ -2696,7 +2688,7 @@ public sealed class ConnectionStringEditorForm : Form
 		this.Controls.Add(this.pictureBox);
 		this.Icon = (Icon)resources.GetObject("$this.Icon");
 		this.MaximizeBox = false;
-		this.Name = "FrmMain";
+		this.Name = "ConnectionStringEditorForm";
 		this.StartPosition = FormStartPosition.CenterScreen;
 		this.Text = "Line of Sight Configuration";
 		this.FormClosing += new FormClosingEventHandler(this.OnFormClosing);
