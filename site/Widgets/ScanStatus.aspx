@@ -8,5 +8,5 @@
   <% } %>
   </table>
   <p id="license"><%= license == null ? "" : HttpUtility.HtmlEncode(license.DisplayName + " (" + license.Status + ")") %></p>
-  <p id="recommendation"><%= AssetRecommedation ? GARTATRO.Tr.Do("There is a recommendation for your scanning setup") : "" %></p>
+  <p id="recommendation"><%= AssetRecommendation ? GARTATRO.Tr.Do("There is a recommendation for your scanning setup") : "" %></p>
 </div>

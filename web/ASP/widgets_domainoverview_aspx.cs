@@ -55,20 +55,14 @@ namespace ASP {
         
         private void @__Render__control1(System.Web.UI.HtmlTextWriter @__w, System.Web.UI.Control parameterContainer) {
             try {
-                object[] ____pageInspectorTracingMethodArgs = new object[] {
-                        @__w,
-                        @"/Widgets/DomainOverview.aspx",
-                        ((int)(261)),
-                        ((int)(748)),
-                        System.Convert.ToBoolean(0)};
-                this.@__PageInspector_BeginRenderTracing(____pageInspectorTracingMethodArgs);
+                this.@__PageInspector_BeginRenderTracing(new object[] { @__w, "/Widgets/DomainOverview.aspx", 261, 748, false });
                 // These three headers make browsers and proxies fetch the counts fresh every time.
                 this.Response.CacheControl = "no-cache";
                 this.Response.AddHeader("Pragma", "no-cache");
                 this.Response.Expires = -1;
                 // The role check must run before the query and before any output, so that a
                 // redirect happens before data is read or written.
-                GARTATRO.User.Current().@CheckRoleRedirect(GARTATRO.Enums.Permission.@AccessLS);
+                GARTATRO.User.Current().CheckRoleRedirect(GARTATRO.Enums.Permission.AccessLS);
                 
                 #line 13 "DomainOverview.aspx"
 
@@ -214,9 +208,7 @@ namespace ASP {
 			finally {
 				// Runs even when rendering throws or redirects, so every begin-trace call is
 				// paired with an end-trace call.
-				object[] ____pageInspectorTracingMethodArgs = new object[] {
-						@__w};
-				this.@__PageInspector_EndRenderTracing(____pageInspectorTracingMethodArgs);
+				this.@__PageInspector_EndRenderTracing(new object[] { @__w });
 			}
 		}
         

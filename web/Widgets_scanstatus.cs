@@ -6,7 +6,7 @@ using GARTATRO;
 using GARTATRO.Enums;
 
 /// <summary>
-/// Fills the public fields that the ScanStatus page renders; AssignValues is the LS.Widget override
+/// Fills the public fields that the ScanStatus page renders; AssignValues is the GARTATRO.Widget override
 /// that loads them.
 /// </summary>
 public class Widgets_scanstatus : GARTATRO.Widget
@@ -28,11 +28,11 @@ public class Widgets_scanstatus : GARTATRO.Widget
         set { showSizeWarning = value; }
     }
 
-    private bool assetRecommedation;
-    public bool AssetRecommedation
+    private bool assetRecommendation;
+    public bool AssetRecommendation
     {
-        get { return assetRecommedation; }
-        set { assetRecommedation = value; }
+        get { return assetRecommendation; }
+        set { assetRecommendation = value; }
     }
     public override void AssignValues()
     {
@@ -47,7 +47,7 @@ public class Widgets_scanstatus : GARTATRO.Widget
 
             // Scales used space to a 0-40 bar, integer division: 30 used of 120 total gives 10. A
             // zero total throws, and the catch below then clears the queue table.
-            Barsize = (int)(Used * 40 / Totalsize);
+            Barsize = Used * 40 / Totalsize;
 
             // Bars under 5 of 40 (about an eighth of the disk used) stay green; anything larger is
             // orange.
@@ -106,7 +106,7 @@ public class Widgets_scanstatus : GARTATRO.Widget
                                 // and subnet.
                                 if (SQL.ExecuteIndependentReaderCommand(cmdSubnetSite).Rows.Count == 0)
                                 {
-                                    assetRecommedation = true;
+                                    assetRecommendation = true;
                                 }
                                 break;
 
@@ -135,7 +135,7 @@ public class Widgets_scanstatus : GARTATRO.Widget
                                 }
 
                                 if(credentials <= 1){
-                                    assetRecommedation = true;
+                                    assetRecommendation = true;
                                 }
 
                                 break;
@@ -145,7 +145,7 @@ public class Widgets_scanstatus : GARTATRO.Widget
                                 // An empty discovery settings list raises the flag.
                                 if (SQL.ReturnList("scan_list_discovery_settings", GARTATRO.User.Current().Locale, GARTATRO.User.Current().CultureCode).Rows.Count <= 0)
                                 {
-                                    assetRecommedation = true;
+                                    assetRecommendation = true;
                                 }
 
                                 break;
