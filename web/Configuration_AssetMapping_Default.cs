@@ -10,7 +10,7 @@ using System.Web.UI.WebControls.WebParts;
 public partial class Configuration_AssetMapping_Default : GARTATRO.NoViewStatePage
 {
 
-    public DataTable TsysAssetTypes = default(DataTable);
+    public DataTable TsysAssetTypes;
     /// <summary>
     /// Fixed type codes treated as locked; order and the -1 entry carry no meaning here, only
     /// membership.
