@@ -427,10 +427,7 @@ namespace ASP
             {
                 // This selects the single admin to edit by its ID. When several rows share the
                 // same ID, only the first one is shown.
-                string mySql = "SELECT * FROM tsysadmins WHERE ID = @ID";
-                IDbDataParameter[] p = new IDbDataParameter[1];
-                p[0] = GARTATRO.DB.NewDBParameter("@ID", Request["id"]);
-                DsAdmin = GARTATRO.DB.ExecuteDataset(mySql, p);
+                DsAdmin = GARTATRO.DB.ExecuteDataset("SELECT * FROM tsysadmins WHERE ID = @ID", GARTATRO.DB.NewDBParameter("@ID", Request["id"]));
             }
 
             this.__PageInspector_EndRenderTracing(@__w);
