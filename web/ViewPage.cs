@@ -9,7 +9,7 @@ using GARTATRO;
 public partial class ViewPage : System.Web.UI.Page
 {
 
-    public string Loadertext = GARTATRO.Tr.Do("Remote Access", (GARTATRO.Tr.TranslationEncoding)1);
+    public string Loadertext = GARTATRO.Tr.Do("Remote Access", GARTATRO.Tr.TranslationEncoding.HTML);
 
     public string NumberOfWidgets = "0";
 

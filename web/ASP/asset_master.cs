@@ -16,10 +16,10 @@ namespace ASP {
     
     
     /// <summary>
-    ///asset_master 的派生类。
+    ///Derived class of asset_master.
     ///</summary>
     /// <remarks>
-    ///此页面未启用 ASP.NET 页面状态.
+    ///ASP.NET page state is not enabled for this page.
     ///</remarks>
     public partial class asset_master : global::assetmaster {
         
@@ -27,7 +27,7 @@ namespace ASP {
         ///__BuildControlTree
         ///</summary>
         /// <remarks>
-        ///此方法直接构建子控件树。
+        ///This method builds the child control tree directly.
         ///</remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControlTree(asset_master @__ctrl) {
@@ -47,8 +47,8 @@ namespace ASP {
         ///FrameworkInitialize
         ///</summary>
         /// <remarks>
-        ///在实例化页面时，会在 ASP.NET Web 表单架构生成
-        ///的代码内部调用此方法。此方法直接构建子控件树。
+        ///Called from the code that the ASP.NET Web Forms framework generates when the page is
+        ///instantiated. This method builds the child control tree directly.
         ///</remarks>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize() {

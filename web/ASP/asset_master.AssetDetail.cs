@@ -4,7 +4,7 @@ namespace ASP {
     
     
     /// <summary>
-    ///asset_master 的包装类型。
+    ///Wrapper type of asset_master.
     ///</summary>
     public partial class asset_master : global::assetmaster {
         
