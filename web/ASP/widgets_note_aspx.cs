@@ -2,7 +2,7 @@ namespace ASP {
     
     
     /// <summary>
-    ///note 的类
+    ///The class of note.
     ///</summary>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class widgets_note_aspx : global::Controls_note, System.Web.IHttpHandler {
@@ -45,15 +45,14 @@ namespace ASP {
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("ows", "5");
             @__ctrl.ID = "txtnote";
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("style", "resize: none;width: 100%; height: 100%; background-color: #FFFFCC; border: none;");
-            global::System.Object[] __parameters = new global::System.Object[] {
+            // The numbers passed here are only for Page Inspector tracing and have no effect on
+            // the rendered output.
+            this.@__PageInspector_SetTraceData(new global::System.Object[] {
                     @__ctrl,
                     null,
                     1867,
                     193,
-                    false};
-            // The numbers passed here are only for Page Inspector tracing and have no effect on
-            // the rendered output.
-            this.@__PageInspector_SetTraceData(__parameters);
+                    false});
             return @__ctrl;
         }
         
@@ -109,13 +108,12 @@ namespace ASP {
             // the note.
             @__parser.AddParsedSubObject(@__ctrl1);
             @__ctrl.SetRenderMethodDelegate(new System.Web.UI.RenderMethod (this.@__RenderWidgetForm));
-            global::System.Object[] __parameters = new global::System.Object[] {
+            this.@__PageInspector_SetTraceData(new global::System.Object[] {
                     @__ctrl,
                     null,
                     1617,
                     56,
-                    false};
-            this.@__PageInspector_SetTraceData(__parameters);
+                    false});
             return @__ctrl;
         }
         
@@ -281,7 +279,7 @@ namespace ASP {
             // JavaScript encoding is required because the translated title is placed inside a
             // double-quoted script string literal. A quote in a translation would otherwise break
             // the script.
-            @__w.Write(global::GARTATRO.Tr.Do(((string)("Web note")), global::GARTATRO.Tr.TranslationEncoding.JavaScript));
+            @__w.Write(global::GARTATRO.Tr.Do("Web note", global::GARTATRO.Tr.TranslationEncoding.JavaScript));
             this.@__PageInspector_EndRenderTracing(new object[] {
                         @__w});
             this.@__PageInspector_BeginRenderTracing(new object[] {

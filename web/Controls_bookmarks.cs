@@ -11,9 +11,9 @@ public partial class Controls_bookmarks : System.Web.UI.Page
     {
         TabControlID = Request.QueryString["TabControlID"];
 
-        WebUser UG = GARTATRO.User.Current();
+        WebUser user = GARTATRO.User.Current();
 
-        string bookmarksConfig = CacheManager.CacheUserWidgetConfig(UG.PageID, "Bookmarks");
+        string bookmarksConfig = CacheManager.CacheUserWidgetConfig(user.PageID, "Bookmarks");
         // A blank or whitespace-only stored config falls back to two default links, so the widget
         // is never empty.
         if (string.IsNullOrWhiteSpace(bookmarksConfig))

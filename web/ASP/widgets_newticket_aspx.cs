@@ -2,7 +2,7 @@ namespace ASP {
     
     
     /// <summary>
-    ///newticket 的类
+    ///The class of newticket.
     ///</summary>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class widgets_newticket_aspx : GARTATRO.BaseControl, System.Web.SessionState.IReadOnlySessionState, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
@@ -71,7 +71,7 @@ namespace ASP {
                     // URL-encoded, so it reads " or Agent Permissions" on the target page.
                     // Response.Redirect(string) ends the response, so none of the widget markup
                     // below is sent to a refused user.
-                    base.Response.Redirect(((string)(((global::GARTATRO.General.PathPrefix() + "noaccess.aspx?failed=1&permissions=") + global::GARTATRO.WebUser.GetPermissionDescription(GARTATRO.Enums.Permission.NewTicket)) + "%20or%20Agent%20Permissions")));
+                    base.Response.Redirect(global::GARTATRO.General.PathPrefix() + "noaccess.aspx?failed=1&permissions=" + global::GARTATRO.WebUser.GetPermissionDescription(GARTATRO.Enums.Permission.NewTicket) + "%20or%20Agent%20Permissions");
                 }
             }
             this.@__PageInspector_EndRenderTracing(new object[] {
@@ -113,7 +113,7 @@ namespace ASP {
                         false});
             // The title is inserted into a single-quoted script string, so it is encoded for
             // JavaScript. A quote in a translation would otherwise end the literal early.
-            @__w.Write(global::GARTATRO.Tr.Do(((string)("New ticket")), global::GARTATRO.Tr.TranslationEncoding.JavaScript));
+            @__w.Write(global::GARTATRO.Tr.Do("New ticket", global::GARTATRO.Tr.TranslationEncoding.JavaScript));
             this.@__PageInspector_EndRenderTracing(new object[] {
                         @__w});
             this.@__PageInspector_BeginRenderTracing(new object[] {
@@ -171,7 +171,7 @@ namespace ASP {
                         false});
             // The same text is Html-encoded here because it becomes element content, not part of a
             // script.
-            @__w.Write(global::GARTATRO.Tr.Do(((string)("New ticket")), global::GARTATRO.Tr.TranslationEncoding.HTML));
+            @__w.Write(global::GARTATRO.Tr.Do("New ticket", global::GARTATRO.Tr.TranslationEncoding.HTML));
             this.@__PageInspector_EndRenderTracing(new object[] {
                         @__w});
             this.@__PageInspector_BeginRenderTracing(new object[] {

@@ -4,7 +4,7 @@ public partial class Controls_RssReader
 {
     public string MyUrl = "";
     public string MyCount = "5";
-    public string llayout = "1";
+    public string MyLayout = "1";
 
     /// <summary>Saves the feed settings that the form posts, then shows the saved ones.</summary>
     protected void Page_Load(object sender, EventArgs e)
@@ -22,11 +22,11 @@ public partial class Controls_RssReader
         }
         MyUrl = GetSetting("url") ?? MyUrl;
         MyCount = GetSetting("count") ?? MyCount;
-        llayout = GetSetting("layout") ?? llayout;
+        MyLayout = GetSetting("layout") ?? MyLayout;
         FeedUrl.Text = MyUrl;
         FeedCount.SelectedValue = MyCount;
         refresh.Text = GetSetting("refresh") ?? "300";
-        layout.SelectedValue = llayout;
+        layout.SelectedValue = MyLayout;
         save.Text = GARTATRO.Tr.Do("Save Settings");
     }
 }

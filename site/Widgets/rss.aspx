@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" EnableViewState="false" EnableEventValidation="false" ResponseEncoding="utf-8" Culture="auto" UICulture="auto" CodeBehind="RSS.aspx.cs" Inherits="Controls_RssReader" %>
+<%@ Page Language="C#" AutoEventWireup="true" EnableViewState="false" EnableEventValidation="false" ResponseEncoding="utf-8" Culture="auto" UICulture="auto" Inherits="Controls_RssReader" %>
 <%  Response.CacheControl = "no-cache";
     Response.AddHeader("Pragma", "no-cache");
     Response.Expires = -1;%>
@@ -164,31 +164,31 @@
                     if (/^\s*[a-z][a-z0-9+.\-]*:/i.test(link) && !/^\s*https?:/i.test(link)) link = "#";
                     link = HtmlText<%=TabControlID%>(link);
 
-<%  if (llayout == "1") {%>
+<%  if (MyLayout == "1") {%>
 html += "<tr>";
  html += "<td valign='top' width='11%'><img height='35' width='35' alt='logo' src='"+HtmlText<%=TabControlID%>(feeds.image.url)+"' />";
                            html += "<div class='item-title'><img id='content-arrow' src='<%=GARTATRO.General.PathPrefix()%>images/show.gif' width='7' height='7' vspace='2' /><a target='_blank' href='"+link+"' title='"+text+"'>"+title+"</a></div>";
 html +="</td>";
 html +="</tr>";
-<%  } else if (llayout == "2") {%>
+<%  } else if (MyLayout == "2") {%>
                             html += "<tr>";
                             html += "<td width='3%'><img id='content-arrow' src='<%=GARTATRO.General.PathPrefix()%>images/show.gif' width='7' height='7' vspace='2' /></td>";
                             html += "<td><a target='_blank' href='"+link+"' title='"+text+"'>"+title+"</a></td>";
                             html += "</tr>";
-                        <%} else if (llayout == "3") {%>
+                        <%} else if (MyLayout == "3") {%>
 html += "<tr>";
     html += "<td width='3%'><img alt='logo' src='"+HtmlText<%=TabControlID%>(feeds.image.url)+"' /></td>";
     html += "<td align='left'><div style='border-left: 1px solid #e4e4e4;border-right: 1px solid #e4e4e4;padding-left:5px;'>";
         html += "<div class='item-title'><img id='content-arrow' src='<%=GARTATRO.General.PathPrefix()%>images/show.gif' width='7' height='7' vspace='2' /><a target='_blank' href='"+link+"' title='"+text+"'>"+title+"</a></div>";
     html += "</div></td>";
     html += "</tr>";
-<%} else if (llayout == "4") {
+<%} else if (MyLayout == "4") {
 %>
         html += "<tr>";
         html += "<td width='3%'><img id='content-arrow' src='images/show.gif' width='7' height='7' vspace='2' /></td>";
         html += "<td><a target='_blank' href='"+link+"' title='"+text+"'>"+title+"</a></td>";
         html += "</tr>";
-<%} else if (llayout == "5") {%>
+<%} else if (MyLayout == "5") {%>
         html += "<div class='item-title'><img id='content-arrow' src='images/show.gif' width='7' height='7' vspace='2' /><a target='_blank' href='"+link+"' title='"+text+"'>"+title+"</a></div>";
 <% } %>
 }
