@@ -73,8 +73,7 @@ namespace ASP
             @__ctrl.EnableViewState = false;
             @__ctrl.EnableEventValidation = false;
             this.InitializeCulture();
-            System.Web.UI.RenderMethod @__r1 = new global::System.Web.UI.RenderMethod(this.@__Render__control1);
-            @__ctrl.SetRenderMethodDelegate(@__r1);
+            @__ctrl.SetRenderMethodDelegate(new global::System.Web.UI.RenderMethod(this.@__Render__control1));
         }
         
         /// <summary>
@@ -88,13 +87,13 @@ namespace ASP
             this.@__PageInspector_BeginRenderTracing(new object[] { @__w, "/AssetInDashboard.aspx", 260, 334, false });
             // The permission check runs before any header or database work, so a user who fails it
             // never triggers a query.
-            global::GARTATRO.User.Current().@CheckRoleRedirect(GARTATRO.Enums.Permission.General);
+            global::GARTATRO.User.Current().CheckRoleRedirect(GARTATRO.Enums.Permission.General);
             // These headers stop caching, so the list always reflects the current report contents
             // rather than an earlier answer.
-            Response.@CacheControl = "no-cache";
+            Response.CacheControl = "no-cache";
             Response.AddHeader("Pragma", "no-cache");
-            Response.@Expires = -1;
-            pages = global::GARTATRO.DB.@ExecuteObject("web50GetReportpages", true);
+            Response.Expires = -1;
+            pages = global::GARTATRO.DB.ExecuteObject("web50GetReportpages", true);
             count = 0;
             report = new DataTable();
             this.@__PageInspector_EndRenderTracing(new object[] { @__w });
@@ -102,11 +101,11 @@ namespace ASP
             @__w.Write("\n<table border=\"0\" cellpadding=\"1\" cellspacing=\"0\">\n    ");
             this.@__PageInspector_EndRenderTracing(new object[] { @__w });
             this.@__PageInspector_BeginRenderTracing(new object[] { @__w, "/AssetInDashboard.aspx", 650, 1711, false });
-            foreach (DataRow row in pages.@DefaultView.Table.@Rows) {
+            foreach (DataRow row in pages.DefaultView.Table.Rows) {
                 bool Skip = false;
                 // The table is cleared for each page. A match left over from the previous page
                 // can't then count for this one when the next lookup fails before assigning.
-                report.@Reset();
+                report.Reset();
                 try {
                     // The flag must hold a boxed bool. If it is null or another type, the cast
                     // throws, the outer catch marks the page skipped, and the page is never
@@ -116,10 +115,10 @@ namespace ASP
                             // The report view is tried by AssetID first. A view without that
                             // column makes this throw, and it is retried by Computername with the
                             // same value.
-                            report = global::GARTATRO.DB.@ExecuteDataset(("SELECT AssetID FROM " + row["HomepageQuery"] + "  WHERE AssetID=@p1"), true, global::GARTATRO.DB.NewDBParameter("@p1", Request["AssetID"]));
+                            report = global::GARTATRO.DB.ExecuteDataset(("SELECT AssetID FROM " + row["HomepageQuery"] + "  WHERE AssetID=@p1"), true, global::GARTATRO.DB.NewDBParameter("@p1", Request["AssetID"]));
                         }
                         catch {
-                            report = global::GARTATRO.DB.@ExecuteDataset(("SELECT Computername FROM " + row["HomepageQuery"] + "  WHERE Computername=@p1"), true, global::GARTATRO.DB.NewDBParameter("@p1", Request["AssetID"]));
+                            report = global::GARTATRO.DB.ExecuteDataset(("SELECT Computername FROM " + row["HomepageQuery"] + "  WHERE Computername=@p1"), true, global::GARTATRO.DB.NewDBParameter("@p1", Request["AssetID"]));
                         }
                     }
                     else {
@@ -128,17 +127,17 @@ namespace ASP
                         int AssetID = int.Parse(Request["AssetID"]);
                         // On this path the view's stored query text is loaded and run in full,
                         // then filtered in memory.
-                        string query = ((string)(global::GARTATRO.DB.@ExecuteScalar("SELECT query FROM tsysDBObjects WHERE DBObjname like @objname", global::GARTATRO.DB.NewDBParameter("@objname", row["HomepageQuery"]))));
-                        report = global::GARTATRO.DB.@ExecuteDataset(query);
-                        if (report.@Columns.@Contains("AssetID")) {
+                        string query = ((string)(global::GARTATRO.DB.ExecuteScalar("SELECT query FROM tsysDBObjects WHERE DBObjname like @objname", global::GARTATRO.DB.NewDBParameter("@objname", row["HomepageQuery"]))));
+                        report = global::GARTATRO.DB.ExecuteDataset(query);
+                        if (report.Columns.Contains("AssetID")) {
                             // CopyToDataTable throws when Select returns no rows. So "no match"
                             // reaches the catch and sets Skip, not an empty table.
-                            report = report.@Select(("AssetID=" + AssetID)).CopyToDataTable();
+                            report = report.Select(("AssetID=" + AssetID)).CopyToDataTable();
                         }
                         else {
                             // Computername is compared to the number as a filter expression, for
                             // example "Computername=42".
-                            report = report.@Select(("Computername=" + AssetID)).CopyToDataTable();
+                            report = report.Select(("Computername=" + AssetID)).CopyToDataTable();
                         }
                     }
                 }
@@ -147,20 +146,20 @@ namespace ASP
                 }
                 // A page counts only if its lookup succeeded and returned at least one row.
                 if (((Skip == false) 
-                            && (report.@DefaultView.@Table.@Rows.@Count != 0))) {
+                            && (report.DefaultView.Table.Rows.Count != 0))) {
                     count = (count + 1);
                     this.@__PageInspector_EndRenderTracing(new object[] { @__w });
                     this.@__PageInspector_BeginRenderTracing(new object[] { @__w, "/AssetInDashboard.aspx", 2361, 65, true });
                     @__w.Write("\n                <tr>\n                  <td width=\"12\"><img src=\"");
                     this.@__PageInspector_EndRenderTracing(new object[] { @__w });
                     this.@__PageInspector_BeginRenderTracing(new object[] { @__w, "/AssetInDashboard.aspx", 2426, 25, false });
-                    @__w.Write(GARTATRO.General.@PathPrefix());
+                    @__w.Write(GARTATRO.General.PathPrefix());
                     this.@__PageInspector_EndRenderTracing(new object[] { @__w });
                     this.@__PageInspector_BeginRenderTracing(new object[] { @__w, "/AssetInDashboard.aspx", 2451, 121, true });
                     @__w.Write("images/nok.png\" width=\"10\" height=\"10\" /></td>\n                    <td class=\"stippel\">\n                        <a href=\"");
                     this.@__PageInspector_EndRenderTracing(new object[] { @__w });
                     this.@__PageInspector_BeginRenderTracing(new object[] { @__w, "/AssetInDashboard.aspx", 2572, 25, false });
-                    @__w.Write(GARTATRO.General.@PathPrefix());
+                    @__w.Write(GARTATRO.General.PathPrefix());
                     this.@__PageInspector_EndRenderTracing(new object[] { @__w });
                     this.@__PageInspector_BeginRenderTracing(new object[] { @__w, "/AssetInDashboard.aspx", 2597, 23, true });
                     @__w.Write("Report/report.aspx?det=");

@@ -70,8 +70,7 @@ namespace ASP
             @__ctrl.EnableViewState = false;
             @__ctrl.EnableEventValidation = false;
             this.InitializeCulture();
-            System.Web.UI.RenderMethod @__r1 = new global::System.Web.UI.RenderMethod(this.@__Render__control1);
-            @__ctrl.SetRenderMethodDelegate(@__r1);
+            @__ctrl.SetRenderMethodDelegate(new global::System.Web.UI.RenderMethod(this.@__Render__control1));
         }
         
         /// <summary>
@@ -79,15 +78,15 @@ namespace ASP
         /// </summary>
         private void @__Render__control1(System.Web.UI.HtmlTextWriter @__w, System.Web.UI.Control parameterContainer) {
             this.@__PageInspector_BeginRenderTracing(new object[] { @__w, "/autosuggest.aspx", 223, 272, false });
-            global::GARTATRO.User.Current().@CheckRoleRedirect(GARTATRO.Enums.Permission.General);
+            global::GARTATRO.User.Current().CheckRoleRedirect(GARTATRO.Enums.Permission.General);
             // The buffered output is cleared so the response holds only the XML document.
-            Response.@Clear();
+            Response.Clear();
             // A missing or empty "q" sends an empty body, and the content type stays as set
             // elsewhere.
             if (!string.IsNullOrEmpty(Request["q"])) {
-                Response.@ContentType = "text/xml";
+                Response.ContentType = "text/xml";
                 // Request values arrive already decoded, so the text is looked up as typed.
-                Response.@Write(global::GARTATRO.General.@GetXML(Request["q"]));
+                Response.Write(global::GARTATRO.General.GetXML(Request["q"]));
             }
             this.@__PageInspector_EndRenderTracing(new object[] { @__w });
         }

@@ -71,8 +71,7 @@ namespace ASP
             @__ctrl.EnableViewState = false;
             @__ctrl.EnableEventValidation = false;
             this.InitializeCulture();
-            System.Web.UI.RenderMethod @__r1 = new global::System.Web.UI.RenderMethod(this.@__Render__control1);
-            @__ctrl.SetRenderMethodDelegate(@__r1);
+            @__ctrl.SetRenderMethodDelegate(new global::System.Web.UI.RenderMethod(this.@__Render__control1));
         }
         
         /// <summary>
@@ -83,14 +82,14 @@ namespace ASP
             this.@__PageInspector_BeginRenderTracing(new object[] { @__w, "/QRCodes.aspx", 192, 164, false });
             // The permission check comes first, so no QR output is produced for a user who fails
             // it.
-            global::GARTATRO.User.Current().@CheckRoleRedirect(GARTATRO.Enums.Permission.General);
+            global::GARTATRO.User.Current().CheckRoleRedirect(GARTATRO.Enums.Permission.General);
             // Only the presence of "single" matters. Any value, even an empty one, picks the
             // single-item output.
             if ((Request["single"] != null)) {
-                GARTATRO.General.@QRCodesSingle();
+                GARTATRO.General.QRCodesSingle();
             }
             else {
-                GARTATRO.General.@QRCodes();
+                GARTATRO.General.QRCodes();
             }
             this.@__PageInspector_EndRenderTracing(new object[] { @__w });
         }
