@@ -25,18 +25,4 @@ namespace GARTATRO.Enums
         AccessLS,
         Report_us50stationlicensekeys
     }
-
-    /// <summary>
-    /// The keys of the application cache.
-    /// </summary>
-    public enum CacheItem
-    {
-        License,
-        IISVersion,
-        WebUsers,
-        KBCategory,
-        KBCategories_lock,
-        News,
-        News_lock
-    }
 }

@@ -42,12 +42,12 @@ namespace GARTATRO.WS
             if (!page.IsPostBack)
             {
                 DataTable dt = DB.ExecuteDataset("SELECT TOP 1 Firstrun FROM TsysConfig");
-                bool fr;
-                bool.TryParse(dt.Rows[0]["Firstrun"].ToString(), out fr);
+                bool firstRun;
+                bool.TryParse(dt.Rows[0]["Firstrun"].ToString(), out firstRun);
                 // The install details are reported only while Firstrun is set. A value that fails
-                // to parse leaves fr false, so nothing is sent. Firstrun is cleared at the end of
+                // to parse leaves firstRun false, so nothing is sent. Firstrun is cleared at the end of
                 // a submit.
-                if (fr)
+                if (firstRun)
                 {
                     string Status = HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(license.Status.ToString()));
                     string Type = HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(license.Edition.ToString()));
@@ -153,7 +153,7 @@ namespace GARTATRO.WS
                 // get scannned domains and IP
                 bool scandom = webApplicationContext.Request["ScanDom"] != null && webApplicationContext.Request["ScanDom"] == "on";
                 bool scanip = webApplicationContext.Request["ScanIP"] != null && webApplicationContext.Request["ScanIP"] == "on";
-                string ipsstart = webApplicationContext.Request["IPstart"];
+                string ipstart = webApplicationContext.Request["IPstart"];
                 string ipend = webApplicationContext.Request["IPend"];
 
                 // get Licence key
@@ -315,7 +315,7 @@ namespace GARTATRO.WS
                         // and its credential mapping below need both ends to be non-empty.
                         DB.ExecuteDataset("UPDATE tsysASServers SET StartIP=@q2, EndIP=@q3, Day1rep=1, Day2rep=1, Day3rep=1, Day4rep=1, Day5rep=1, Day6rep=1, Day7rep=1 WHERE Servername=@q1",
                             DB.NewDBParameter("@q1", ServerName),
-                            DB.NewDBParameter("@q2", ipsstart),
+                            DB.NewDBParameter("@q2", ipstart),
                             DB.NewDBParameter("@q3", ipend)
                         );
                     }
@@ -324,7 +324,7 @@ namespace GARTATRO.WS
                     }
                     // A null field from a missing form post passes this check, because only empty
                     // strings are excluded.
-                    if ((ipsstart != "") && (ipend != ""))
+                    if ((ipstart != "") && (ipend != ""))
                     {
                         try
                         {
@@ -332,7 +332,7 @@ namespace GARTATRO.WS
                             DB.ExecuteInsert("INSERT INTO tsysIPScanRanges(Servername,Ipstart,Ipend,Enabled,Day1,Day2,Day3,Day4,Day5,Day6,Day7,Day1time,Day2time,Day3time,Day4time,Day5time,Day6time,Day7time,ScanNow,SavePingedIP) \n                                                VALUES(@q1,@q2,@q3,1,1,1,1,1,1,1,1,'1900-01-01 12:00:00.000','1900-01-01 12:00:00.000','1900-01-01 12:00:00.000','1900-01-01 12:00:00.000','1900-01-01 12:00:00.000','1900-01-01 12:00:00.000','1900-01-01 12:00:00.000',1,1)",
                                 out LastId,
                                 DB.NewDBParameter("@q1", ServerName),
-                                DB.NewDBParameter("@q2", ipsstart),
+                                DB.NewDBParameter("@q2", ipstart),
                                 DB.NewDBParameter("@q3", ipend)
                             );
 

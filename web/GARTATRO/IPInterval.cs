@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Net; //IPAdress, Ipnetwork
+using System.Net;
 
 namespace GARTATRO
 {
@@ -9,14 +9,14 @@ namespace GARTATRO
         public readonly uint StartIP;
         public readonly uint EndIP;
 
-        public IPInterval(UInt32 StartIP, UInt32 EndIP)
+        public IPInterval(UInt32 startIP, UInt32 endIP)
         {
-            this.StartIP = StartIP;
-            this.EndIP = EndIP;
+            StartIP = startIP;
+            EndIP = endIP;
         }
 
-        public IPInterval(string StartIP, string EndIP) : this(IPAddressExtensions.ToUint(StartIP), IPAddressExtensions.ToUint(EndIP)) { }
-        public IPInterval(IPAddress StartIP, IPAddress EndIP) : this(IPAddressExtensions.ToUint(StartIP), IPAddressExtensions.ToUint(EndIP)) { }
+        public IPInterval(string startIP, string endIP) : this(IPAddressExtensions.ToUint(startIP), IPAddressExtensions.ToUint(endIP)) { }
+        public IPInterval(IPAddress startIP, IPAddress endIP) : this(IPAddressExtensions.ToUint(startIP), IPAddressExtensions.ToUint(endIP)) { }
 
         public static IPInterval Parse(string target)
         {
@@ -29,8 +29,6 @@ namespace GARTATRO
 
             return null;
         }
-
-       
 
         /// <summary>
         /// Does the interval contain this ip?
@@ -51,18 +49,18 @@ namespace GARTATRO
         public System.Collections.Generic.IEnumerator<string> GetEnumerator()
         {
 
-            return new ip_enumerator(StartIP, EndIP);
+            return new IPEnumerator(StartIP, EndIP);
 
         }
 
-        private sealed class ip_enumerator : System.Collections.Generic.IEnumerator<string>
+        private sealed class IPEnumerator : System.Collections.Generic.IEnumerator<string>
         {
             private readonly UInt32 start;
             private readonly UInt32 end;
             private UInt64 next;
             private UInt32 remainder;
 
-            public ip_enumerator(UInt32 start, UInt32 end)
+            public IPEnumerator(UInt32 start, UInt32 end)
             {
                 this.start = start;
                 this.end = end;
@@ -102,17 +100,5 @@ namespace GARTATRO
 
         }
 
-
-
     }
-
-
-
-
-
-
-
-
-
-
 }

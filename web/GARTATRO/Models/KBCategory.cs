@@ -5,7 +5,7 @@ namespace GARTATRO.Models
     /// <summary>A knowledge-base category with its translated names and the teams that see it.</summary>
     public class KBCategory
     {
-        public int KBCatergoryID;
+        public int KBCategoryID;
         public string Name;
         public int SortOrder;
         public int Amount;
@@ -16,7 +16,7 @@ namespace GARTATRO.Models
 
         public KBCategory(int id, string name, int sortOrder, int amount, string color, bool userAccess, Dictionary<Language, string> names, Dictionary<int, bool> teams)
         {
-            KBCatergoryID = id;
+            KBCategoryID = id;
             Name = name;
             SortOrder = sortOrder;
             Amount = amount;
@@ -28,7 +28,7 @@ namespace GARTATRO.Models
 
         public KBCategory Clone()
         {
-            return new KBCategory(KBCatergoryID, Name, SortOrder, Amount, Color, UserAccess, new Dictionary<Language, string>(Names), new Dictionary<int, bool>(Teams));
+            return new KBCategory(KBCategoryID, Name, SortOrder, Amount, Color, UserAccess, new Dictionary<Language, string>(Names), new Dictionary<int, bool>(Teams));
         }
     }
 }

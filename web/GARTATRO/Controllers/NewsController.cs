@@ -15,37 +15,34 @@ namespace GARTATRO.Controllers
         #region GetNews
 
         /// <summary>
-        /// Builds the databases query to get al news items
+        /// Builds the database query to get all news items
         /// </summary>
         /// <returns>Datatable with news </returns>
         internal static DataTable GetNewsQuery()
         {
             // The ordering by sort is lost once the items go into a dictionary keyed by newsid.
-            var news = DB.ExecuteDataset(@"SELECT htblnews.newsid, htblnews.type, htblnews.text, htblnews.enabled, htblnews.description
+            return DB.ExecuteDataset(@"SELECT htblnews.newsid, htblnews.type, htblnews.text, htblnews.enabled, htblnews.description
                                                 FROM htblnews 
                                                 ORDER BY sort", true);
-
-            return news;
         }
 
 
         /// <summary>
-        /// Builds the databases query to get a news item by id
+        /// Builds the database query to get a news item by id
         /// </summary>
         /// <returns>Datatable with name definition about the news</returns>
         internal static DataTable GetWizardNewsLangList(int id)
         {
-            var news = DB.ExecuteDataset(@"SELECT [language] , description, text
+            return DB.ExecuteDataset(@"SELECT [language] , description, text
                                 FROM htblnewsLang
                                 WHERE  newsid = @id
                                 ORDER BY [language]", true, DB.NewDBParameter("@id", id));
-            return news;
         }
 
         /// <summary>
         /// Creates a news from a DataRow
         /// </summary>
-        /// <param name="row">DataRow containnig all definitions about a news</param>
+        /// <param name="row">DataRow containing all definitions about a news</param>
         /// <returns>A news</returns>
         internal static News GetNewsFromQuery(DataRow row, DataTable newsLangs)
         {
@@ -128,8 +125,7 @@ namespace GARTATRO.Controllers
         {
             // This is the shared cached instance, so it is for reads only. When nothing is cached,
             // a new empty dictionary is returned.
-            var news = (Dictionary<int, News>)CacheController.GetFromCache(CacheItem.News) ?? new Dictionary<int, News>();
-            return news;
+            return (Dictionary<int, News>)CacheController.GetFromCache(CacheItem.News) ?? new Dictionary<int, News>();
         }
 
 

@@ -15,7 +15,7 @@ namespace GARTATRO.Controllers
         #region GetKBCategories
 
         /// <summary>
-        /// Builds the databases query to get al kb categories
+        /// Builds the database query to get all kb categories
         /// </summary>
         /// <returns>Datatable with definitions about the categories. Nested datatable for teams</returns>
         internal static DataTable GetKBCategoriesQuery()
@@ -42,22 +42,21 @@ namespace GARTATRO.Controllers
 
 
         /// <summary>
-        /// Builds the databases query to get al kb categories names by id
+        /// Builds the database query to get all kb categories names by id
         /// </summary>
         /// <returns>Datatable with name definition about the categories</returns>
         internal static DataTable GetWizardCategoriesLangList(int id)
         {
-            var categories = DB.ExecuteDataset(@"SELECT [language] , name
+            return DB.ExecuteDataset(@"SELECT [language] , name
                                 FROM htblknowledgebasecategoriesLang
                                 WHERE  categoryid = @id
                                 ORDER BY [language]", true, DB.NewDBParameter("@id", id));
-            return categories;
         }
 
         /// <summary>
         /// Creates a category object from a DataRow and a DataTable (for translated names)
         /// </summary>
-        /// <param name="row">DataRow containnig all definitions about a category, with a nested teams table</param>
+        /// <param name="row">DataRow containing all definitions about a category, with a nested teams table</param>
         /// <param name="categoriesLangs">DataTable with the translated names of the category</param>
         /// <returns>A category</returns>
         internal static KBCategory GetCategoryFromQuery(DataRow row, DataTable categoriesLangs)
@@ -98,9 +97,9 @@ namespace GARTATRO.Controllers
                 var category = GetCategoryFromQuery(row, categoriesLang);
                 // categoryid is grouped on, so duplicates are not expected. The first occurrence
                 // wins and later ones are ignored.
-                if (!categories.ContainsKey(category.KBCatergoryID))
+                if (!categories.ContainsKey(category.KBCategoryID))
                 {
-                    categories.Add(category.KBCatergoryID, category);
+                    categories.Add(category.KBCategoryID, category);
                 }
             }
             return categories;
@@ -139,7 +138,7 @@ namespace GARTATRO.Controllers
         #endregion
 
 
-        #region KBCategroies caching logic
+        #region KBCategories caching logic
         /// <summary>
         /// Gets all the kb categories from the cache
         /// </summary>
@@ -158,7 +157,7 @@ namespace GARTATRO.Controllers
                 {
                     foreach (var item in categories.Values)
                     {
-                        clonedDictionary.Add(item.KBCatergoryID, item.Clone());
+                        clonedDictionary.Add(item.KBCategoryID, item.Clone());
                     }
                 }
             }
@@ -175,8 +174,7 @@ namespace GARTATRO.Controllers
             // This returns the shared cached instance itself, so changing it changes what every
             // other request sees. When nothing is cached, a new empty dictionary is returned
             // instead.
-            var categories = (Dictionary<int, KBCategory>)CacheController.GetFromCache(CacheItem.KBCategory) ?? new Dictionary<int, KBCategory>();
-            return categories;
+            return (Dictionary<int, KBCategory>)CacheController.GetFromCache(CacheItem.KBCategory) ?? new Dictionary<int, KBCategory>();
         }
 
 
@@ -184,7 +182,7 @@ namespace GARTATRO.Controllers
         /// Get cached KB category by ID
         /// </summary>
         /// <param name="categoryID"></param>
-        /// <returns>KBCatagory obj. THIS ONE MUST *NOT* BE USED FOR WRITE OPERATIONS</returns>
+        /// <returns>KBCategory obj. THIS ONE MUST *NOT* BE USED FOR WRITE OPERATIONS</returns>
         public static KBCategory GetCachedKbCategory(int categoryID)
         {
             var categories = GetCachedKbCategories();
