@@ -10,15 +10,15 @@ using GARTATRO.Enums;
 /// Assets.aspx page
 /// 
 /// Contains methods and classes related specifically to this
-/// WebPage; though it uses most of the methods found in the
-/// WS.cs and the User custom class.
+/// WebPage; though it uses most of the methods found in
+/// GARTATRO.WS.Assets and the User custom class.
 /// </summary>
 public partial class Assets : GARTATRO.NoViewStatePage {
 
     #region GLOBAL VARIABLE DECLARATIONS
     /// <summary>
     /// Basic var declarations that will be passed through to
-    /// the WS.cs SQL query method as a reference.
+    /// GARTATRO.WS.Assets.Load as a reference.
     /// </summary>
     public DataTable CustomTypesTable = new DataTable();
     public DataTable states = new DataTable(); // Asset states

@@ -5,7 +5,7 @@ namespace ASP
     using System.Web.UI.WebControls;
 
     /// <summary>
-    /// The members of the compiled main master that main.Master.cs calls: the page head with the
+    /// The members of the compiled main master that main_master.cs calls: the page head with the
     /// HeadContent placeholder and the body with the MainContent placeholder. Its literal markup
     /// lived in the lost string resource; only the placeholders are built here.
     /// </summary>
